@@ -79,7 +79,18 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
     protected virtual TextBox txtCode
     {
         get { return _txtCode; }
-        set { _txtCode = value; }
+        set
+        {
+            if (_txtCode != null)
+            {
+                _txtCode.TextChanged -= txtCode_TextChanged;
+            }
+            _txtCode = value;
+            if (_txtCode != null)
+            {
+                _txtCode.TextChanged += txtCode_TextChanged;
+            }
+        }
     }
 
     protected virtual HtmlGenericControl bts
@@ -103,13 +114,35 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
     protected virtual TextBox txtAmount
     {
         get { return _txtAmount; }
-        set { _txtAmount = value; }
+        set
+        {
+            if (_txtAmount != null)
+            {
+                _txtAmount.TextChanged -= txtAmount_TextChanged;
+            }
+            _txtAmount = value;
+            if (_txtAmount != null)
+            {
+                _txtAmount.TextChanged += txtAmount_TextChanged;
+            }
+        }
     }
 
     protected virtual TextBox txtPricePerUnit
     {
         get { return _txtPricePerUnit; }
-        set { _txtPricePerUnit = value; }
+        set
+        {
+            if (_txtPricePerUnit != null)
+            {
+                _txtPricePerUnit.TextChanged -= txtPricePerUnit_TextChanged;
+            }
+            _txtPricePerUnit = value;
+            if (_txtPricePerUnit != null)
+            {
+                _txtPricePerUnit.TextChanged += txtPricePerUnit_TextChanged;
+            }
+        }
     }
 
     protected virtual HtmlTableCell tdPricePerUnit
@@ -121,7 +154,18 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
     protected virtual DropDownList ddlUnit
     {
         get { return _ddlUnit; }
-        set { _ddlUnit = value; }
+        set
+        {
+            if (_ddlUnit != null)
+            {
+                _ddlUnit.SelectedIndexChanged -= ddlUnit_SelectedIndexChanged;
+            }
+            _ddlUnit = value;
+            if (_ddlUnit != null)
+            {
+                _ddlUnit.SelectedIndexChanged += ddlUnit_SelectedIndexChanged;
+            }
+        }
     }
 
     protected virtual HtmlTableCell tdddlUnit
@@ -133,13 +177,35 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
     protected virtual TextBox txtDiscount
     {
         get { return _txtDiscount; }
-        set { _txtDiscount = value; }
+        set
+        {
+            if (_txtDiscount != null)
+            {
+                _txtDiscount.TextChanged -= txtDiscount_TextChanged;
+            }
+            _txtDiscount = value;
+            if (_txtDiscount != null)
+            {
+                _txtDiscount.TextChanged += txtDiscount_TextChanged;
+            }
+        }
     }
 
     protected virtual DropDownList ddlDiscount
     {
         get { return _ddlDiscount; }
-        set { _ddlDiscount = value; }
+        set
+        {
+            if (_ddlDiscount != null)
+            {
+                _ddlDiscount.SelectedIndexChanged -= ddlDiscount_SelectedIndexChanged;
+            }
+            _ddlDiscount = value;
+            if (_ddlDiscount != null)
+            {
+                _ddlDiscount.SelectedIndexChanged += ddlDiscount_SelectedIndexChanged;
+            }
+        }
     }
 
     protected virtual HtmlTableCell tdtxtDiscount
@@ -151,7 +217,18 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
     protected virtual DropDownList ddlVAT
     {
         get { return _ddlVAT; }
-        set { _ddlVAT = value; }
+        set
+        {
+            if (_ddlVAT != null)
+            {
+                _ddlVAT.SelectedIndexChanged -= ddlVAT_SelectedIndexChanged;
+            }
+            _ddlVAT = value;
+            if (_ddlVAT != null)
+            {
+                _ddlVAT.SelectedIndexChanged += ddlVAT_SelectedIndexChanged;
+            }
+        }
     }
 
     protected virtual HtmlTableCell tdddlVAT
@@ -507,5 +584,40 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
         {
             endYearInCombo = 5;
         }
+    }
+
+    protected void txtCode_TextChanged(object sender, EventArgs e)
+    {
+        InitailMaterialInControl(FocusControl.Code);
+    }
+
+    protected void txtAmount_TextChanged(object sender, EventArgs e)
+    {
+        SetMaterialInControl(FocusControl.Amount, txtCode.Text, Request.QueryString["ModeEdit"] != null);
+    }
+
+    protected void txtPricePerUnit_TextChanged(object sender, EventArgs e)
+    {
+        SetMaterialInControl(FocusControl.Price, txtCode.Text, Request.QueryString["ModeEdit"] != null);
+    }
+
+    protected void ddlUnit_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        SetMaterialInControl(FocusControl.Unit, txtCode.Text, Request.QueryString["ModeEdit"] != null);
+    }
+
+    protected void txtDiscount_TextChanged(object sender, EventArgs e)
+    {
+        SetMaterialInControl(FocusControl.Discount, txtCode.Text, Request.QueryString["ModeEdit"] != null);
+    }
+
+    protected void ddlDiscount_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        SetMaterialInControl(FocusControl.isDiscount, txtCode.Text, Request.QueryString["ModeEdit"] != null);
+    }
+
+    protected void ddlVAT_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        SetMaterialInControl(FocusControl.VAT, txtCode.Text, Request.QueryString["ModeEdit"] != null);
     }
 }
