@@ -150,6 +150,9 @@ public class JobTests
         Assert.Equal("Chicken", page.Text("lbMaterialName"));
         Assert.Equal("100.00", page.Value("txtPricePerUnit"));
         Assert.DoesNotContain("disabled=\"disabled\"", page.Tag("btnSaveMaterial"));
+        Assert.Contains("onclick=\"this.disabled=true;__doPostBack(&#39;btnSaveMaterial&#39;,&#39;&#39;);return false;", page.Tag("btnSaveMaterial"));
+        Assert.Equal("900.00", page.Post("ddlUnit", "ddlUnit", "2").Value("txtPricePerUnit"));
+        page.Post("ddlUnit", "ddlUnit", "1");
         page.Post("txtAmount", "txtAmount", "2").Post("ddlVAT", "ddlVAT", "1");
         page.Post("btnSaveMaterial", "txtDiscount", "10", "txtDeliveryCost", "5", "chkBrand1", "on", "chkHAS", "on");
         Assert.Equal(302, (int)page.Status);
