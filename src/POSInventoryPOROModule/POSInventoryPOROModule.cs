@@ -5,7 +5,6 @@ using System.Data;
 using System.Globalization;
 using System.Text;
 using MySql.Data.MySqlClient;
-using MySql.Data.Types;
 using POSMySQL.POSControl;
 
 namespace POSInventoryPOROModule
@@ -370,17 +369,8 @@ namespace POSInventoryPOROModule
             {
                 if (docDetailIDs != null && docDetailIDs.Length > 0)
                 {
-                    StringBuilder ids = new StringBuilder();
-                    for (int i = 0; i < docDetailIDs.Length; i++)
-                    {
-                        if (i > 0)
-                        {
-                            ids.Append(",");
-                        }
-                        ids.Append(docDetailIDs[i]);
-                    }
                     string sql = "DELETE FROM documenttemplatedetail" + TemplateWhere(docData.TemplateID, docData.TemplateShopID) +
-                                 " AND TemplateDetailID IN (" + ids.ToString() + ")";
+                                 " AND TemplateDetailID IN (" + string.Join(",", docDetailIDs) + ")";
                     objDB.sqlExecute(sql, objCnn);
                 }
                 return Reload(ref docData, ref resultText);
@@ -1007,7 +997,7 @@ namespace POSInventoryPOROModule
             {
                 return "NULL";
             }
-            return "'" + value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'";
+            return CLRUtility.Utilitys.FormatDate(value);
         }
 
         private static int ToInt(object value)
@@ -1042,11 +1032,6 @@ namespace POSInventoryPOROModule
             if (value == null || value == DBNull.Value)
             {
                 return DateTime.MinValue;
-            }
-            if (value is MySqlDateTime)
-            {
-                MySqlDateTime mysqlDate = (MySqlDateTime)value;
-                return mysqlDate.IsValidDateTime ? mysqlDate.GetDateTime() : DateTime.MinValue;
             }
             return Convert.ToDateTime(value);
         }
