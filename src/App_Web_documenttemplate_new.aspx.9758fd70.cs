@@ -261,6 +261,26 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                     SupplierMaterialCode = _with3[loopj].SupplierMaterialCode.ToString();
                     DeliveryCost = Convert.ToDecimal(_with3[loopj].DeliveryCost.ToString(formatObject.CurrencyFormat, InvC));
                     DeliveryCost2 = Convert.ToDecimal(_with3[loopj].DeliveryCost2.ToString(formatObject.CurrencyFormat, InvC));
+                    if (actionBy != FocusControl.Initail) {
+                        // a change posted back from the row editor: what was typed there stays
+                        UnitID = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(this.ddlUnit.SelectedValue);
+                        MaterialVATType = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(this.ddlVAT.SelectedValue);
+                        if (Microsoft.VisualBasic.CompilerServices.Versioned.IsNumeric(this.txtAmount.Text)) {
+                            Amount = Convert.ToDecimal(this.txtAmount.Text);
+                        }
+                        if (Microsoft.VisualBasic.CompilerServices.Versioned.IsNumeric(this.txtPricePerUnit.Text)) {
+                            PricePerUnit = Convert.ToDecimal(this.txtPricePerUnit.Text);
+                        }
+                        if (Microsoft.VisualBasic.CompilerServices.Versioned.IsNumeric(this.txtDiscount.Text)) {
+                            Discount = Convert.ToDecimal(this.txtDiscount.Text);
+                        }
+                        if (Microsoft.VisualBasic.CompilerServices.Versioned.IsNumeric(this.txtDeliveryCost.Text)) {
+                            DeliveryCost = Convert.ToDecimal(this.txtDeliveryCost.Text);
+                        }
+                        if (Microsoft.VisualBasic.CompilerServices.Versioned.IsNumeric(this.txtDeliveryCost2.Text)) {
+                            DeliveryCost2 = Convert.ToDecimal(this.txtDeliveryCost2.Text);
+                        }
+                    }
                     itemcount = -1;
                     this.hdfIndexList.Value = Convert.ToString(loopj);
                     switch (docSetting.UsePrice) {
@@ -698,7 +718,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                 this.txtDeliveryCost.Text = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(DeliveryCost);
                 this.txtDeliveryCost2.Text = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(DeliveryCost2);
                 this.lbPriceIncludeDelivery.Text = PricePerUnitIncludeDelivery.ToString(formatObject.CurrencyFormat, InvC);
-                if (headHQOrBranch == 0) {
+                if (headHQOrBranch == 0 && actionBy == FocusControl.Initail) {
                     BrandCode = "";
                     var _with8 = dtb2;
                     int loopj = 0;
@@ -743,10 +763,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                     }
                 }
                 switch (actionBy) {
-                    case FocusControl.Amount:
-                    case FocusControl.Price:
-                    case FocusControl.Discount:
-                    case FocusControl.VAT:
+                    case FocusControl.Unit:
                         PricePerUnit = Convert.ToDecimal(this.txtPricePerUnit.Text);
                         TotalPriceAfterCalculateVAT = objInv.CalculateMaterialTotalPrice(Amount, PricePerUnit, Discount, isDiscount, MaterialVATType);
                         break;

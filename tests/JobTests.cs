@@ -170,23 +170,26 @@ public class JobTests
     }
 
     [Fact]
-    public void Job07_EditMaterialRow_UpdatesThatRow_CancelChangesNothing()
+    public void Job07_EditMaterialRow_TypedValuesStayThroughPostbacksAndAreSaved_CancelChangesNothing()
     {
         Db.SeedTemplate(13, 1, 1, 1, null, 1, 2, 100, 1, 2, 3, 40, 0);
-        PageClient page = new PageClient().Open("Action=3&ModeEdit=1&DocDetailID=2&DocumentID=13&DocumentShopID=1&DocDetailOrdering=30-2-20");
-        Assert.Equal("M002", page.Value("txtCode"));
-        Assert.Equal("3.00", page.Value("txtAmount"));
+        string edit = "Action=3&ModeEdit=1&DocDetailID=1&DocumentID=13&DocumentShopID=1&DocDetailOrdering=20-2-10";
+        PageClient page = new PageClient().Open(edit);
+        Assert.Equal("M001", page.Value("txtCode"));
+        Assert.Equal("2.00", page.Value("txtAmount"));
         page.Post("btnCancelMaterial", "txtDeliveryCost", "9");
         Assert.Equal(302, (int)page.Status);
-        Assert.Equal(0m, Convert.ToDecimal(Db.Scalar("SELECT DeliveryCost FROM documenttemplatedetail WHERE TemplateID=13 AND TemplateDetailID=2")));
+        Assert.Equal(0m, Convert.ToDecimal(Db.Scalar("SELECT DeliveryCost FROM documenttemplatedetail WHERE TemplateID=13 AND TemplateDetailID=1")));
 
-        page.Open("Action=3&ModeEdit=1&DocDetailID=2&DocumentID=13&DocumentShopID=1&DocDetailOrdering=30-2-20")
-            .Post("btnSaveMaterial", "txtDeliveryCost", "7", "chkBrand2", "on");
+        page.Open(edit).Post("txtAmount", "txtAmount", "5");
+        Assert.Equal("5.00", page.Value("txtAmount"));
+        Assert.Equal("900.00", page.Post("ddlUnit", "ddlUnit", "2").Value("txtPricePerUnit"));
+        page.Post("btnSaveMaterial", "txtPricePerUnit", "880", "txtDiscount", "100", "txtDeliveryCost", "7", "chkBrand2", "on");
         Assert.Equal(302, (int)page.Status);
-        Assert.Equal("3.0000|47.0000|40.0000|7.0000", string.Join("|", Db.Rows("SELECT ProductAmount, ProductPricePerUnit, ExtraValue1, DeliveryCost FROM documenttemplatedetail"
-            + " WHERE TemplateID=13 AND TemplateDetailID=2").Rows[0].ItemArray));
-        Assert.Equal("100.0000", Convert.ToString(Db.Scalar("SELECT ProductPricePerUnit FROM documenttemplatedetail WHERE TemplateID=13 AND TemplateDetailID=1"), System.Globalization.CultureInfo.InvariantCulture));
-        Assert.Equal("2:2:2", Join(Db.Rows("SELECT brandid, docdetailid, materialid FROM documenttemplatebrandlink WHERE templateid=13")));
+        Assert.Equal("5.0000|2|box|887.0000|880.0000|100.0000|7.0000", string.Join("|", Db.Rows("SELECT ProductAmount, UnitID, UnitName, ProductPricePerUnit, ExtraValue1,"
+            + " ProductDiscountAmount, DeliveryCost FROM documenttemplatedetail WHERE TemplateID=13 AND TemplateDetailID=1").Rows[0].ItemArray));
+        Assert.Equal("3.0000", Convert.ToString(Db.Scalar("SELECT ProductAmount FROM documenttemplatedetail WHERE TemplateID=13 AND TemplateDetailID=2"), System.Globalization.CultureInfo.InvariantCulture));
+        Assert.Equal("2:1:1", Join(Db.Rows("SELECT brandid, docdetailid, materialid FROM documenttemplatebrandlink WHERE templateid=13")));
     }
 
     [Fact]
