@@ -25,7 +25,7 @@ dotnet build DocumentTemplate.csproj -nologo -v q
 
 # MariaDB: the test run starts from an empty data folder, the start run keeps its data.
 [ "$MODE" = test ] && rm -rf "$RUN"
-mkdir -p "$RUN/nginx"
+mkdir -p "$RUN/nginx" src/App_Data
 if [ ! -d "$RUN/db/mysql" ]; then
   mariadb-install-db --datadir="$RUN/db" --user=root --lower-case-table-names=1 >"$RUN/mariadb-install.log" 2>&1
 fi

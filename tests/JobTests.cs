@@ -2,8 +2,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using MySql.Data.MySqlClient;
-using POSMySQL.POSControl;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Security;
+using System.Text;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -254,36 +257,25 @@ public class JobTests
     }
 
     [Fact]
-    public void Job12_ImportSupplierMaterials_MappedRowsWritten_UnmappedListedWithTheirError()
+    public void Job12_ImportSupplierMaterials_FromTheUploadedSheet_AnUnknownCodeWritesNothing_NoFileSaysSo()
     {
         Db.SeedTemplate(19, 1, 1, 1, null);
-        DataTable sheet = new DataTable();
-        foreach (string column in new[] { "SupplierMaterialCode", "Price(Include Delivery Cost)", "DeliveryCost", "DeliveryCost2", "UnitName" })
-        {
-            sheet.Columns.Add(column, column == "SupplierMaterialCode" || column == "UnitName" ? typeof(string) : typeof(decimal));
-        }
-        sheet.Rows.Add("S-CHK", 95m, 5m, 1m, "box");
-        sheet.Rows.Add("S-NONE", 10m, DBNull.Value, DBNull.Value, "kg");
-        List<string[]> lines = new List<string[]>();
-        Assert.True(new Inventory_DocumentTemplate_New().SetListOFString(sheet, ref lines));
-        Assert.Equal("S-CHK|100|5|1|box", string.Join("|", lines[0]));
+        object[] header = { "SupplierMaterialCode", "Price(Include Delivery Cost)", "DeliveryCost", "DeliveryCost2", "UnitName" };
+        object[] chicken = { "S-CHK", 895, 5, 1, "box" };
+        PageClient page = new PageClient().Open(Open(19));
+        page.PostFile("btnUpload", "FileUpload1", "unknown.xlsx", Workbook(header, chicken, new object[] { "S-NONE", 10, null, null, "kg" }));
+        Assert.Contains("alert('!เกิดข้อผิลพลาดในการ Import File", page.Html);
+        Assert.Contains("<b>Error : supplier material code 'S-NONE' is not a material of this vendor</b>", page.Html);
+        Assert.Equal(0L, Count("documenttemplatedetail WHERE TemplateID=19"));
 
-        using (MySqlConnection cnn = Db.Open())
-        {
-            POSInventoryPOROModule.POSInventoryPOROModule module = new POSInventoryPOROModule.POSInventoryPOROModule(new CDBUtil(), cnn, 1, 1, 2);
-            List<POSInventoryPOROModule.ImportSupplierMaterialToTemplate_Data> rows = new List<POSInventoryPOROModule.ImportSupplierMaterialToTemplate_Data>();
-            string error = "";
-            Assert.True(module.ImportSupplierMaterial_LoadSupplierMaterialToTemplateListFromArray(19, 1, 1, lines, ref rows, ref error));
-            Assert.True(rows[0].CanInsertData);
-            Assert.Equal("M001", rows[0].MaterialCode);
-            Assert.False(rows[1].CanInsertData);
-            Assert.Contains("S-NONE", rows[1].ErrorText);
+        page.Open(Open(19)).PostFile("btnUpload", "FileUpload1", "known.xlsx", Workbook(header, chicken, new object[] { "S-RICE", 40, null, null, "kg" }));
+        Assert.Equal(302, (int)page.Status);
+        Assert.StartsWith(PageClient.Page + "?Action=2&DocumentID=19&DocumentShopID=1", page.Location);
+        Assert.Equal("1:S-CHK:900.0000:895.0000:5.0000:1.0000:box,2:S-RICE:40.0000:40.0000:0.0000:0.0000:kg", Join(Db.Rows("SELECT ProductID, SupplierMaterialCode,"
+            + " ProductPricePerUnit, ExtraValue1, DeliveryCost, DeliveryCost2, UnitName FROM documenttemplatedetail WHERE TemplateID=19 ORDER BY TemplateDetailID")));
 
-            rows.RemoveAt(1);
-            Assert.True(module.ImportSupplierMaterial_ImportSupplierMaterialToTemplateListToDatabase(19, 1, 1, ref rows, ref error));
-        }
-        Assert.Equal("1|S-CHK|1.0000|100.0000|5.0000|1.0000|box|1", string.Join("|", Db.Rows("SELECT ProductID, SupplierMaterialCode, ProductAmount, ProductPricePerUnit,"
-            + " DeliveryCost, DeliveryCost2, UnitName, ProductTaxType FROM documenttemplatedetail WHERE TemplateID=19").Rows[0].ItemArray));
+        page.Open(Open(19)).Post("btnUpload");
+        Assert.Contains("alert('ไม่พบไฟล์ที่ต้องการ Import Data')", page.Html);
     }
 
     [Fact]
@@ -354,6 +346,53 @@ public class JobTests
         Assert.Contains("disabled=\"disabled\"", page.Tag("btnCreateDocument"));
         Assert.Contains("disabled=\"disabled\"", page.Tag("btnSave"));
         Assert.Equal("", page.Value("txtTemplateCode"));
+    }
+
+    // An .xlsx of one sheet of these rows: a string is a text cell, a null an empty cell, anything else a number.
+    private static byte[] Workbook(params object[][] rows)
+    {
+        StringBuilder sheet = new StringBuilder("<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
+        for (int r = 0; r < rows.Length; r++)
+        {
+            sheet.Append("<row r=\"" + (r + 1) + "\">");
+            for (int c = 0; c < rows[r].Length; c++)
+            {
+                string at = "<c r=\"" + (char)('A' + c) + (r + 1) + "\"";
+                if (rows[r][c] is string)
+                {
+                    sheet.Append(at + " t=\"inlineStr\"><is><t>" + SecurityElement.Escape((string)rows[r][c]) + "</t></is></c>");
+                }
+                else if (rows[r][c] != null)
+                {
+                    sheet.Append(at + "><v>" + Convert.ToString(rows[r][c], CultureInfo.InvariantCulture) + "</v></c>");
+                }
+            }
+            sheet.Append("</row>");
+        }
+        string relationships = "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/";
+        Dictionary<string, string> parts = new Dictionary<string, string>
+        {
+            { "[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/>"
+                + "<Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/>"
+                + "<Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>" },
+            { "_rels/.rels", relationships + "officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>" },
+            { "xl/workbook.xml", "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\">"
+                + "<sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>" },
+            { "xl/_rels/workbook.xml.rels", relationships + "worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>" },
+            { "xl/worksheets/sheet1.xml", sheet + "</sheetData></worksheet>" },
+        };
+        MemoryStream file = new MemoryStream();
+        using (ZipArchive zip = new ZipArchive(file, ZipArchiveMode.Create))
+        {
+            foreach (KeyValuePair<string, string> part in parts)
+            {
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(part.Key).Open()))
+                {
+                    writer.Write(part.Value);
+                }
+            }
+        }
+        return file.ToArray();
     }
 
     private static string Join(DataTable table)

@@ -47,6 +47,23 @@ public class PageClient
     // (a name given several times posts each value; a null value leaves the name out).
     public PageClient Post(string eventTarget, params string[] nameValues)
     {
+        return Send(http.PostAsync(BaseUrl + Url, new FormUrlEncodedContent(Form(eventTarget, nameValues))).Result);
+    }
+
+    // The same post as multipart/form-data, with the file (fileName, content) in the file input fileField.
+    public PageClient PostFile(string eventTarget, string fileField, string fileName, byte[] content, params string[] nameValues)
+    {
+        MultipartFormDataContent body = new MultipartFormDataContent();
+        foreach (KeyValuePair<string, string> field in Form(eventTarget, nameValues))
+        {
+            body.Add(new StringContent(field.Value), field.Key);
+        }
+        body.Add(new ByteArrayContent(content), fileField, fileName);
+        return Send(http.PostAsync(BaseUrl + Url, body).Result);
+    }
+
+    private List<KeyValuePair<string, string>> Form(string eventTarget, string[] nameValues)
+    {
         List<KeyValuePair<string, string>> form = FormValues();
         form.RemoveAll(f => f.Key == "__EVENTTARGET" || f.Key == "__EVENTARGUMENT");
         form.Add(new KeyValuePair<string, string>("__EVENTTARGET", eventTarget));
@@ -63,7 +80,7 @@ public class PageClient
                 form.Add(new KeyValuePair<string, string>(nameValues[i], nameValues[i + 1]));
             }
         }
-        return Send(http.PostAsync(BaseUrl + Url, new FormUrlEncodedContent(form)).Result);
+        return form;
     }
 
     // Follows the redirect the last answer gave.
