@@ -96,7 +96,7 @@ CREATE TABLE brand (
   id INT NOT NULL DEFAULT 0,
   brandcode VARCHAR(20),
   brandname VARCHAR(50),
-  ipaddress VARCHAR(12),
+  ipaddress VARCHAR(15),
   databasename VARCHAR(50),
   activated TINYINT NOT NULL DEFAULT 0,
   deleted TINYINT NOT NULL DEFAULT 0,

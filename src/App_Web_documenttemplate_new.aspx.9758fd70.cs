@@ -130,7 +130,8 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
             dtb = objDB.List(sqlText, objCnn);
             sqlText = "SELECT * FROM documenttemplatehidematerial WHERE templateid=" + Convert.ToString(objDocData.TemplateID) + " and templateshopid=" + Convert.ToString(objDocData.TemplateShopID);
             dtb3 = objDB.List(sqlText, objCnn);
-        } catch (Exception) {
+        } catch (Exception ex) {
+            msgResponse.Text = ex.Message;
         }
         DataTable dtSetting = new DataTable();
         dtSetting = objDB.List("SELECT * FROM documenttemplatesetting where documenttypeid=" + Convert.ToString(objDocData.DocumentType), objCnn);
@@ -324,7 +325,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                     builder1.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"cb" + loopj + "\" class=\"chks_12\" name=\"chk\" value=\"" + _with3[loopj].DocDetailID + "\"></td>");
                     if ((objDocData.TemplateStatus == 1)) {
                         if (headHQOrBranch == 0) {
-                            if ((dtSetting.Columns.Contains("AllowRowEditAtHQ"))) {
+                            if ((dtSetting.Rows.Count > 0 && dtSetting.Columns.Contains("AllowRowEditAtHQ"))) {
                                 if ((Operators.ConditionalCompareObjectEqual(dtSetting.Rows[0]["AllowRowEditAtHQ"], 1, false))) {
                                     builder1.Append("<td style=\"text-align:left;\"><a href=\"DocumentTemplate_New.aspx?Action=3&ModeEdit=1&DocDetailID=" + Convert.ToString(_with3[loopj].DocDetailID) + "&DocumentID=" + this.hdfDocumentID.Value + "&DocumentShopID=" + this.hdfDocumentShopID.Value + "&DocDetailOrdering=" + Convert.ToString(((loopj + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(_with3[loopj].DocDetailOrdering) + pms_url + "\">" + _with3[loopj].MaterialCode + "</a></td>");
                                 } else {
@@ -333,7 +334,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                             } else {
                                 builder1.Append("<td style=\"text-align:left;\"><a href=\"DocumentTemplate_New.aspx?Action=3&ModeEdit=1&DocDetailID=" + Convert.ToString(_with3[loopj].DocDetailID) + "&DocumentID=" + this.hdfDocumentID.Value + "&DocumentShopID=" + this.hdfDocumentShopID.Value + "&DocDetailOrdering=" + Convert.ToString(((loopj + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(_with3[loopj].DocDetailOrdering) + pms_url + "\">" + _with3[loopj].MaterialCode + "</a></td>");
                             }
-                        } else if ((dtSetting.Columns.Contains("AllowRowEditAtBranch"))) {
+                        } else if ((dtSetting.Rows.Count > 0 && dtSetting.Columns.Contains("AllowRowEditAtBranch"))) {
                             if ((Operators.ConditionalCompareObjectEqual(dtSetting.Rows[0]["AllowRowEditAtBranch"], 1, false))) {
                                 builder1.Append("<td style=\"text-align:left;\"><a href=\"DocumentTemplate_New.aspx?Action=3&ModeEdit=1&DocDetailID=" + Convert.ToString(_with3[loopj].DocDetailID) + "&DocumentID=" + this.hdfDocumentID.Value + "&DocumentShopID=" + this.hdfDocumentShopID.Value + "&DocDetailOrdering=" + Convert.ToString(((loopj + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(_with3[loopj].DocDetailOrdering) + pms_url + "\">" + _with3[loopj].MaterialCode + "</a></td>");
                             } else {
@@ -345,7 +346,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                     } else {
                         builder1.Append("<td style=\"text-align:left;\">" + _with3[loopj].MaterialCode + "</td>");
                     }
-                    builder1.Append(" <td style=\"text-align:left;\">" + _with3[loopj].SupplierMaterialCode + "</td>");
+                    builder1.Append(" <td style=\"text-align:left;\">" + System.Web.HttpUtility.HtmlEncode(_with3[loopj].SupplierMaterialCode) + "</td>");
                     builder1.Append(" <td style=\"text-align:left;\">" + _with3[loopj].MaterialName + "</td>");
                     switch (docSetting.UsePrice) {
                         case 1:
@@ -393,7 +394,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                             } else {
                                 checkedAttr = "";
                             }
-                            builder1.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_has\" type=\"checkbox\" title=\"Hide\" ouanclass=\"chksc_has\" name=\"chksc_has\" value=\"" + _with3[loopj].DocDetailID + "|" + _with3[loopj].MaterialID + "\"" + checkedAttr + "></td>");
+                            builder1.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_has\" type=\"checkbox\" title=\"Hide\" class=\"chksc_has\" name=\"chksc_has\" value=\"" + _with3[loopj].DocDetailID + "|" + _with3[loopj].MaterialID + "\"" + checkedAttr + "></td>");
                             builder1.Append("<td style=\"text-align:center;\"></td>");
                             this.thDiscount.Style.Add("display", "none");
                             this.thTotal.Style.Add("display", "none");
@@ -406,7 +407,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                             this.trGrandTotal.Style.Add("display", "none");
                             break;
                         default:
-                            builder1.Append("<td style=\"text-align:center;\">" + _with3[loopj].Amount.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
+                            builder1.Append("<td style=\"text-align:center;\">" + _with3[loopj].Amount.ToString(formatObject.MaterialQtyFormat, InvC) + "</td>");
                             builder1.Append("<td style=\"text-align:left;\">" + _with3[loopj].UnitName + "</td>");
                             checkedAttr = "";
                             if (cbshowdata == true) {
@@ -472,7 +473,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                     builder2.Append("<td style=\"text-align:center;\">" + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(loopj + 1) + "</td>");
                     builder2.Append("<td style=\"text-align:center;\"></td>");
                     builder2.Append("<td style=\"text-align:left;\">" + _with3[loopj].MaterialCode + "</td>");
-                    builder2.Append(" <td style=\"text-align:left;\">" + _with3[loopj].SupplierMaterialCode + "</td>");
+                    builder2.Append(" <td style=\"text-align:left;\">" + System.Web.HttpUtility.HtmlEncode(_with3[loopj].SupplierMaterialCode) + "</td>");
                     builder2.Append(" <td style=\"text-align:left;\">" + _with3[loopj].MaterialName + "</td>");
                     switch (docSetting.UsePrice) {
                         case 1:
@@ -708,7 +709,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                 this.txtCode.Text = MaterialCode;
                 this.txtAmount.Text = Amount.ToString(formatObject.MaterialQtyFormat, InvC);
                 this.lbMaterialName.Text = collMaterialByID[0].MaterialName;
-                this.lbSupplierCode.Text = SupplierMaterialCode;
+                this.lbSupplierCode.Text = System.Web.HttpUtility.HtmlEncode(SupplierMaterialCode);
                 this.lbMaterialName.ForeColor = System.Drawing.Color.Black;
                 this.txtDiscount.Text = Discount.ToString(formatObject.CurrencyFormat, InvC);
                 UnitName(docData, FocusControl.Price, rowInEditMode, collMaterialByID[0].MaterialID, UnitID, Convert.ToInt32(Request.QueryString["DocumentShopID"]));
@@ -807,9 +808,9 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                 this.txtCode.Text = Request.QueryString["MaterialCode"];
                 this.lbMaterialName.Text = collMaterialByID[0].MaterialName;
                 if (Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(Request.QueryString["selMaterial"]) == 1) {
-                    this.lbSupplierCode.Text = Request.QueryString["MaterialSupplierCode"];
+                    this.lbSupplierCode.Text = System.Web.HttpUtility.HtmlEncode(Request.QueryString["MaterialSupplierCode"]);
                 } else {
-                    this.lbSupplierCode.Text = SupplierMaterialCode;
+                    this.lbSupplierCode.Text = System.Web.HttpUtility.HtmlEncode(SupplierMaterialCode);
                 }
                 this.lbMaterialName.ForeColor = System.Drawing.Color.Black;
                 this.txtAmount.Text = collMaterialByID[0].AddAmount.ToString(formatObject.MaterialQtyFormat, InvC);

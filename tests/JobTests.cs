@@ -101,6 +101,9 @@ public class JobTests
 
         page.Open(Open(99));
         Assert.Equal("Template not found (TemplateID 99, TemplateShopID 1)", page.Text("msgResponse"));
+
+        Db.SeedTemplate(24, 2, 1, 1, null, 1, 1, 100, 1);
+        Assert.Contains(">M001</a></td>", page.Open(Open(24)).Html);
     }
 
     [Fact]
@@ -144,7 +147,10 @@ public class JobTests
     public void Job06_AddMaterialRow_TypedOrPicked_UnknownCodeSaysNoData()
     {
         Db.SeedTemplate(12, 1, 1, 1, null);
-        PageClient page = new PageClient().Open(Open(12)).Post("txtCode", "txtCode", "NOPE");
+        PageClient page = new PageClient().Open(Open(12)).Post("btnSaveMaterial");
+        Assert.NotEmpty(page.Text("msgResponse"));
+        Assert.Equal(0L, Count("documenttemplatedetail WHERE TemplateID=12"));
+        page.Open(Open(12)).Post("txtCode", "txtCode", "NOPE");
         Assert.Equal("No Data", page.Text("lbMaterialName"));
         Assert.Contains("color:Red", page.Tag("lbMaterialName"));
         Assert.Contains("disabled=\"disabled\"", page.Tag("btnSaveMaterial"));
@@ -156,6 +162,7 @@ public class JobTests
         Assert.Contains("onclick=\"this.disabled=true;__doPostBack(&#39;btnSaveMaterial&#39;,&#39;&#39;);return false;", page.Tag("btnSaveMaterial"));
         Assert.Equal("900.00", page.Post("ddlUnit", "ddlUnit", "2").Value("txtPricePerUnit"));
         page.Post("ddlUnit", "ddlUnit", "1");
+        Assert.Equal("Chicken", page.Post("txtAmount", "txtAmount", "").Text("lbMaterialName"));
         page.Post("txtAmount", "txtAmount", "2").Post("ddlVAT", "ddlVAT", "1");
         page.Post("btnSaveMaterial", "txtDiscount", "10", "txtDeliveryCost", "5", "chkBrand1", "on", "chkHAS", "on");
         Assert.Equal(302, (int)page.Status);
@@ -165,11 +172,12 @@ public class JobTests
         Assert.Equal("1:1:1", Join(Db.Rows("SELECT brandid, docdetailid, materialid FROM documenttemplatebrandlink WHERE templateid=12")));
         Assert.Equal(1L, Count("documenttemplatehidematerial WHERE templateid=12 AND docdetailid=1"));
 
-        page.Open(Open(12) + "&selMaterial=1&MaterialCode=M002&MaterialSupplierCode=S-RICE");
+        page.Open(Open(12) + "&selMaterial=1&MaterialCode=M002&MaterialSupplierCode=S%3C1KG");
         Assert.Equal("M002", page.Value("txtCode"));
-        Assert.Equal("S-RICE", page.Text("lbSupplierCode"));
+        Assert.Equal("S<1KG", page.Text("lbSupplierCode"));
         page.Post("btnSaveMaterial");
-        Assert.Equal("2|S-RICE", string.Join("|", Db.Rows("SELECT ProductID, SupplierMaterialCode FROM documenttemplatedetail WHERE TemplateID=12 AND TemplateDetailID=2").Rows[0].ItemArray));
+        Assert.Contains(">S&lt;1KG</td>", page.Follow().Html);
+        Assert.Equal("2|S<1KG", string.Join("|", Db.Rows("SELECT ProductID, SupplierMaterialCode FROM documenttemplatedetail WHERE TemplateID=12 AND TemplateDetailID=2").Rows[0].ItemArray));
     }
 
     [Fact]
@@ -221,12 +229,18 @@ public class JobTests
         Assert.Equal("1,2", Join(Db.Rows("SELECT ProductID FROM documenttemplatedetail WHERE TemplateID=16 ORDER BY TemplateDetailID")));
         Assert.Equal("2:2:2", Join(Db.Rows("SELECT brandid, docdetailid, materialid FROM documenttemplatebrandlink WHERE templateid=16")));
         Assert.Equal("T15_Copy", page.Follow().Value("txtTemplateCode"));
+
+        Db.Exec("UPDATE documenttemplate SET TemplateName=REPEAT('N',100) WHERE TemplateID=15");
+        Assert.Contains("TemplateName", page.Open("Action=6&DocumentID=15&DocumentShopID=1").Text("msgResponse"));
+        Assert.Equal(2L, Count("documenttemplate"));
+        Assert.Equal(16, Convert.ToInt32(Db.Scalar("SELECT maxdocumentid FROM maxdocumentid WHERE shopid=1")));
     }
 
     [Fact]
     public void Job10_ExportToBrands_EachBrandGetsItsLinkedRows_AFailingBrandIsLogged()
     {
         Db.SeedTemplate(17, 1, 1, 1, null, 1, 2, 100, 1, 2, 3, 40, 0);
+        Db.Exec("UPDATE brand SET ipaddress='127.000.000.001' WHERE id=1");
         Db.Exec("UPDATE documenttemplate SET FromDate='2026-12-01' WHERE TemplateID=17; INSERT INTO documenttemplatebrandlink VALUES (17,1,1,1,1),(17,1,2,2,2)");
         PageClient page = new PageClient().Open(Open(17)).Post("btnExportTemplateToBrand");
         Assert.Contains("alert('ส่งเอกสารเทมเพลทตามแบรนด์เรียบร้อยแล้ว')", page.Html);
@@ -245,8 +259,9 @@ public class JobTests
     public void Job11_ExportToExcel_DownloadsTheRowsWithTheirBrandFlags()
     {
         Db.SeedTemplate(18, 1, 1, 1, null, 1, 2, 100, 1, 2, 3, 40, 0);
-        Db.Exec("INSERT INTO documenttemplatebrandlink VALUES (18,1,2,2,2)");
+        Db.Exec("INSERT INTO documenttemplatebrandlink VALUES (18,1,2,2,2); UPDATE materials SET MaterialName='Rice & Beans' WHERE MaterialID=2");
         PageClient page = new PageClient().Open(Open(18)).Post("btnExportToExcel");
+        new System.Xml.XmlDocument().LoadXml(page.Html);
         Assert.Contains("attachment", page.ContentDisposition);
         Assert.Contains(".xls", page.ContentDisposition);
         Assert.Contains("<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\"", page.Html);
@@ -263,9 +278,10 @@ public class JobTests
         object[] header = { "SupplierMaterialCode", "Price(Include Delivery Cost)", "DeliveryCost", "DeliveryCost2", "UnitName" };
         object[] chicken = { "S-CHK", 895, 5, 1, "box" };
         PageClient page = new PageClient().Open(Open(19));
-        page.PostFile("btnUpload", "FileUpload1", "unknown.xlsx", Workbook(header, chicken, new object[] { "S-NONE", 10, null, null, "kg" }));
+        page.PostFile("btnUpload", "FileUpload1", "unknown.xlsx", Workbook(header, chicken, new object[] { "S<NONE", 10, null, null, "kg" }));
         Assert.Contains("alert('!เกิดข้อผิลพลาดในการ Import File", page.Html);
-        Assert.Contains("<b>Error : supplier material code 'S-NONE' is not a material of this vendor</b>", page.Html);
+        Assert.Contains("<b>S&lt;NONE</b>", page.Html);
+        Assert.Contains("<b>Error : supplier material code &#39;S&lt;NONE&#39; is not a material of this vendor</b>", page.Html);
         Assert.Equal(0L, Count("documenttemplatedetail WHERE TemplateID=19"));
 
         page.Open(Open(19)).PostFile("btnUpload", "FileUpload1", "known.xlsx", Workbook(header, chicken, new object[] { "S-RICE", 40, null, null, "kg" }));
@@ -319,6 +335,8 @@ public class JobTests
         Assert.Contains("window.open('DocumentTemplateApplyToShop.aspx?Action=2" + ids + "&documentTypeid=0" + PageClient.Query, page.Html);
         page.Post("", "btnSearchVendor", "...");
         Assert.Contains("window.open('SearchVendors.aspx?Action=2" + ids + PageClient.Query, page.Html);
+        page.Open("a=0").Post("btnSeachDocument", "hdfDocumentID", "1'2");
+        Assert.Contains("&DocumentID=1\\u00272&", page.Html);
     }
 
     [Fact]

@@ -43,7 +43,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
             sql += "id INT(11) NOT NULL DEFAULT'0',";
             sql += "brandcode NVARCHAR(20),";
             sql += "brandname NVARCHAR(50),";
-            sql += "ipaddress NVARCHAR(12),";
+            sql += "ipaddress NVARCHAR(15),";
             sql += "databasename NVARCHAR(50),";
             sql += "activated TINYINT(4) NOT NULL DEFAULT'0',";
             sql += "deleted TINYINT(4) NOT NULL DEFAULT'0',";
@@ -322,7 +322,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
             }
             catch (Exception ex)
             {
-
+                msgResponse.Text = ex.Message;
             }
         }
         else

@@ -156,7 +156,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
         if (checkConHQ)
         {
             string strSearchForm = "";
-            strSearchForm = "window.open('SearchDocumentTemplate.aspx?Action=2&RequestFormID=DocumentTemplate_New&DocumentID=" + hdfDocumentID.Value + "&DocumentShopID=" + hdfDocumentShopID.Value + "&documentTypeid=0" + pms_url + "','_blank','location=1,status=1,scrollbars=1,width=980,height=600')";
+            strSearchForm = "window.open('SearchDocumentTemplate.aspx?Action=2&RequestFormID=DocumentTemplate_New&DocumentID=" + HttpUtility.JavaScriptStringEncode(hdfDocumentID.Value) + "&DocumentShopID=" + HttpUtility.JavaScriptStringEncode(hdfDocumentShopID.Value) + "&documentTypeid=0" + pms_url + "','_blank','location=1,status=1,scrollbars=1,width=980,height=600')";
             Page.ClientScript.RegisterStartupScript(GetType(), "KEY", strSearchForm, true);
         }
     }
@@ -257,7 +257,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
                                     RowID = docData.TemplateDetailList[docData.TemplateDetailList.Count - 1].DocDetailID;
                                     UpdateOrderMaterial(Conversion.ToInteger(hdfMaterialID.Value), joinofs);
                                     //save supplier meterialcode
-                                    objDB.sqlExecute("UPDATE documenttemplatedetail SET suppliermaterialcode='" + EscapeSqlText(lbSupplierCode.Text) + "',extravalue1=" + Conversion.ToString(priceunit) + " WHERE templateid=" + ToSqlNumber(hdfDocumentID.Value) + " AND templateshopid=" + ToSqlNumber(hdfDocumentShopID.Value) + " AND productid=" + hdfMaterialID.Value + " AND TemplateDetailID=" + Conversion.ToString(RowID), objCnn);
+                                    objDB.sqlExecute("UPDATE documenttemplatedetail SET suppliermaterialcode='" + EscapeSqlText(HttpUtility.HtmlDecode(lbSupplierCode.Text)) + "',extravalue1=" + Conversion.ToString(priceunit) + " WHERE templateid=" + ToSqlNumber(hdfDocumentID.Value) + " AND templateshopid=" + ToSqlNumber(hdfDocumentShopID.Value) + " AND productid=" + hdfMaterialID.Value + " AND TemplateDetailID=" + Conversion.ToString(RowID), objCnn);
 
                                     //save material for brand link
                                     if (headHQOrBranch == 0)
@@ -280,7 +280,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
                             else if (Conversion.ToDouble(Request.QueryString["Action"]) == 3.0d)
                             {
                                 // UPDATE Material
-                                supplierMaterialCode = lbSupplierCode.Text;
+                                supplierMaterialCode = HttpUtility.HtmlDecode(lbSupplierCode.Text);
                                 if (UpdateMaterialInDocDetial(Conversion.ToInteger(hdfIndexList.Value), Conversion.ToInteger(hdfMaterialID.Value), amount, priceunit + Cost, Discount, Discount2, Conversion.ToInteger(ddlVAT.SelectedValue), Conversion.ToInteger(ddlUnit.SelectedValue), joinofs, Cost, deliverycost, 0, 0, 0, 0, 0, "", "", "", "", "", ref errormsg))
                                 {
                                     //save supplier meterialcode
@@ -358,7 +358,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
                                     RowID = docData.TemplateDetailList[docData.TemplateDetailList.Count - 1].DocDetailID;
                                     UpdateOrderMaterial(Conversion.ToInteger(hdfMaterialID.Value), joinofs);
                                     //save supplier meterialcode
-                                    objDB.sqlExecute("UPDATE documenttemplatedetail SET suppliermaterialcode='" + EscapeSqlText(lbSupplierCode.Text) + "' WHERE templateid=" + ToSqlNumber(hdfDocumentID.Value) + " AND templateshopid=" + ToSqlNumber(hdfDocumentShopID.Value) + " AND productid=" + hdfMaterialID.Value, objCnn);
+                                    objDB.sqlExecute("UPDATE documenttemplatedetail SET suppliermaterialcode='" + EscapeSqlText(HttpUtility.HtmlDecode(lbSupplierCode.Text)) + "' WHERE templateid=" + ToSqlNumber(hdfDocumentID.Value) + " AND templateshopid=" + ToSqlNumber(hdfDocumentShopID.Value) + " AND productid=" + hdfMaterialID.Value, objCnn);
 
                                     //save material for brand link
                                     if (headHQOrBranch == 0)
@@ -379,7 +379,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
                             else if (Conversion.ToDouble(Request.QueryString["Action"]) == 3.0d)
                             {
                                 // UPDATE Material
-                                supplierMaterialCode = lbSupplierCode.Text;
+                                supplierMaterialCode = HttpUtility.HtmlDecode(lbSupplierCode.Text);
 
                                 if (UpdateMaterialInDocDetial(Conversion.ToInteger(hdfIndexList.Value), Conversion.ToInteger(hdfMaterialID.Value), amount, Conversion.ToInteger(ddlUnit.SelectedValue), joinofs, ref errormsg))
                                 {
@@ -415,6 +415,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
 
         catch (Exception ex)
         {
+            msgResponse.Text = ex.Message;
         }
     }
 
@@ -598,7 +599,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
     protected void btnApplyToShop_ServerClick(object sender, System.EventArgs e)
     {
         string strScript = "";
-        strScript = "window.open('DocumentTemplateApplyToShop.aspx?Action=2&RequestFormID=DocumentTemplate_New&DocumentID=" + hdfDocumentID.Value + "&DocumentShopID=" + hdfDocumentShopID.Value + "&documentTypeid=0" + pms_url + "','_blank','location=1,status=1,scrollbars=1,width=580,height=600')";
+        strScript = "window.open('DocumentTemplateApplyToShop.aspx?Action=2&RequestFormID=DocumentTemplate_New&DocumentID=" + HttpUtility.JavaScriptStringEncode(hdfDocumentID.Value) + "&DocumentShopID=" + HttpUtility.JavaScriptStringEncode(hdfDocumentShopID.Value) + "&documentTypeid=0" + pms_url + "','_blank','location=1,status=1,scrollbars=1,width=580,height=600')";
         Page.ClientScript.RegisterStartupScript(GetType(), "KEY", strScript, true);
     }
 

@@ -47,6 +47,8 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            resultText = ex.Message;
+            return false;
         }
 
         if (brandDT.Rows.Count > 0)
@@ -70,7 +72,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
 
                     if (syncForCancelTemplate == false)
                     {
-                        sql = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("SELECT dd.TemplateID,dd.TemplateShopID,dd.TemplateDetailID,dd.TemplateDetailOrdering,dd.ProductID,dd.SupplierMaterialCode,dd.ProductAmount,dd.ProductDiscount,dd.ProductTax,dd.ProductPricePerUnit,dd.MarkUp,dd.PricePerUnitBeforeMark,dd.ProductTaxType,dd.ProductDiscountAmount,dd.UnitID,dd.UnitName,dd.UnitSmallID,dd.UnitSmallAmount,dd.ProductNetPrice,dd.DeliveryCost,dd.DeliveryCost2,dd.ExtraValue1,dd.ExtraValue2,dd.ExtraValue3,dd.ExtraValue4,dd.ExtraValue5,dd.ExtraText1,dd.ExtraText2,dd.ExtraText3,dd.ExtraText4,dd.ExtraText5 FROM documenttemplate d INNER JOIN documenttemplatedetail dd ON d.TemplateID=dd.TemplateID INNER JOIN documenttemplatebrandlink bl ON dd.TemplateID=bl.TemplateID AND dd.TemplateShopID=bl.TemplateShopID  AND dd.TemplateDetailID=bl.DocDetailID AND dd.ProductID=bl.MaterialID WHERE d.TemplateID =" + Conversions.ToString(templateID), " And d.TemplateShopID = "), Conversions.ToString(templateShopID)), " And bl.brandid=  "), brandDT.Rows[i]["id"]));
+                        sql = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("SELECT dd.TemplateID,dd.TemplateShopID,dd.TemplateDetailID,dd.TemplateDetailOrdering,dd.ProductID,dd.SupplierMaterialCode,dd.ProductAmount,dd.ProductDiscount,dd.ProductTax,dd.ProductPricePerUnit,dd.MarkUp,dd.PricePerUnitBeforeMark,dd.ProductTaxType,dd.ProductDiscountAmount,dd.UnitID,dd.UnitName,dd.UnitSmallID,dd.UnitSmallAmount,dd.ProductNetPrice,dd.DeliveryCost,dd.DeliveryCost2,dd.ExtraValue1,dd.ExtraValue2,dd.ExtraValue3,dd.ExtraValue4,dd.ExtraValue5,dd.ExtraText1,dd.ExtraText2,dd.ExtraText3,dd.ExtraText4,dd.ExtraText5 FROM documenttemplate d INNER JOIN documenttemplatedetail dd ON d.TemplateID=dd.TemplateID AND d.TemplateShopID=dd.TemplateShopID INNER JOIN documenttemplatebrandlink bl ON dd.TemplateID=bl.TemplateID AND dd.TemplateShopID=bl.TemplateShopID  AND dd.TemplateDetailID=bl.DocDetailID AND dd.ProductID=bl.MaterialID WHERE d.TemplateID =" + Conversions.ToString(templateID), " And d.TemplateShopID = "), Conversions.ToString(templateShopID)), " And bl.brandid=  "), brandDT.Rows[i]["id"]));
                         DTD = objDB.List(sql, objCnn);
                     }
                     else
@@ -253,6 +255,10 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                     result = false;
 
                     return result;
+                }
+                finally
+                {
+                    brandCnn.Close();
                 }
 
             }

@@ -346,10 +346,11 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
         string xSQL = "";
         try
         {
-            xSQL = "SELECT (IF(MAX(TemplateID) IS NULL,1,MAX(TemplateID)+1))AS maxTemplateID FROM documenttemplate WHERE TemplateShopID=1;";
+            objDB.sqlExecute("START TRANSACTION;", objCnn);
+            xSQL = "SELECT (IF(MAX(TemplateID) IS NULL,1,MAX(TemplateID)+1))AS maxTemplateID FROM documenttemplate WHERE TemplateShopID=" + refDocumentShopID + ";";
             xDt = objDB.List(xSQL, objCnn);
 
-            xSQL = "UPDATE maxdocumentid SET maxdocumentid=" + xDt.Rows[0]["maxTemplateID"] + " WHERE shopid=1;";
+            xSQL = "UPDATE maxdocumentid SET maxdocumentid=" + xDt.Rows[0]["maxTemplateID"] + " WHERE shopid=" + refDocumentShopID + ";";
             objDB.sqlExecute(xSQL, objCnn);
 
             xSQL = "INSERT INTO documenttemplate(TemplateID,TemplateShopID,TemplateCode,TemplateName,TemplateNote,DocumentTypeID,DocumentFormID,TemplateStatus,FromDate," +
@@ -377,10 +378,13 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
             hdfDocumentID.Value = Convert.ToString(xDt.Rows[0]["maxTemplateID"]);
             hdfDocumentShopID.Value = Convert.ToString(refDocumentShopID);
 
+            objDB.sqlExecute("COMMIT;", objCnn);
             functionReturnValue = true;
         }
         catch (Exception ex)
         {
+            objDB.sqlExecute("ROLLBACK;", objCnn);
+            resultText = ex.Message;
             functionReturnValue = false;
         }
 

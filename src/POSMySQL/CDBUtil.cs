@@ -22,7 +22,7 @@ namespace POSMySQL.POSControl
                 ";Database=" + databaseName +
                 ";Uid=" + ConfigurationManager.AppSettings["DBUser"] +
                 ";Pwd=" + ConfigurationManager.AppSettings["DBPassword"] +
-                ";CharSet=utf8mb4;SslMode=Disabled";
+                ";CharSet=utf8mb4;SslMode=Preferred";
 
             MySqlConnection cnn = new MySqlConnection(connectionString);
             cnn.Open();

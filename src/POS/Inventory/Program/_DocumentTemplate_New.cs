@@ -343,7 +343,10 @@ public partial class Inventory_DocumentTemplate_New
         {
             tempText = materialCode;
         }
-        _Qty = Convert.ToDecimal(txtAmount.Text);
+        if (Versioned.IsNumeric(txtAmount.Text))
+        {
+            _Qty = Convert.ToDecimal(txtAmount.Text);
+        }
         if (LoadNewDocument(Convert.ToInt32(Request.QueryString["DocumentShopID"]), Convert.ToInt32(Request.QueryString["DocumentID"]), Convert.ToInt32(Request.QueryString["OldDocumentShopID"]), Convert.ToInt32(Request.QueryString["OldDocumentID"]), ref resultText))
         {
             this.DisableButton(docData);

@@ -37,7 +37,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
 
             dtDocumentTemplateBrandLink = objDB.List(sql, objCnn);
 
-            sb.Append("<Worksheet ss:Name=\"" + file_name + "\">");
+            sb.Append("<Worksheet ss:Name=\"" + System.Security.SecurityElement.Escape(file_name) + "\">");
 
             sb.Append("\r\n<Table>");
 
@@ -56,28 +56,28 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
             string brand_name = "";
 
             brand_name = lblBrand1.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + brand_name + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
 
             brand_name = lblBrand2.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + brand_name + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
 
             brand_name = lblBrand3.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + brand_name + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
 
             brand_name = lblBrand4.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + brand_name + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
 
             brand_name = lblBrand5.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + brand_name + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
 
             brand_name = lblBrand6.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + brand_name + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
 
             brand_name = lblBrand7.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + brand_name + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
 
             brand_name = lblBrand8.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + brand_name + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
 
             sb.Append("</Row>");
 
@@ -85,12 +85,12 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
             {
                 sb.Append("\r\n<Row>");
 
-                sb.Append("<Cell><Data ss:Type=\"String\">" + objData.TemplateDetailList[i].MaterialCode.ToString() + "</Data></Cell>");
-                sb.Append("<Cell><Data ss:Type=\"String\">" + objData.TemplateDetailList[i].SupplierMaterialCode.ToString() + "</Data></Cell>");
-                sb.Append("<Cell><Data ss:Type=\"String\">" + objData.TemplateDetailList[i].MaterialName.ToString() + "</Data></Cell>");
+                sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(objData.TemplateDetailList[i].MaterialCode.ToString()) + "</Data></Cell>");
+                sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(objData.TemplateDetailList[i].SupplierMaterialCode.ToString()) + "</Data></Cell>");
+                sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(objData.TemplateDetailList[i].MaterialName.ToString()) + "</Data></Cell>");
                 sb.Append("<Cell><Data ss:Type=\"String\">" + objData.TemplateDetailList[i].Amount.ToString() + "</Data></Cell>");
                 sb.Append("<Cell><Data ss:Type=\"String\">" + objData.TemplateDetailList[i].ExtraValue1.ToString() + "</Data></Cell>");
-                sb.Append("<Cell><Data ss:Type=\"String\">" + objData.TemplateDetailList[i].UnitName.ToString() + "</Data></Cell>");
+                sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(objData.TemplateDetailList[i].UnitName.ToString()) + "</Data></Cell>");
 
                 switch (objData.TemplateDetailList[i].MaterialVATType)
                 {

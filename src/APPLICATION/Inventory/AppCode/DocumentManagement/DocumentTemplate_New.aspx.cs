@@ -123,7 +123,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                     String FileFileName = System.IO.Path.GetFileName(FileUpload1.PostedFile.FileName);
                     String FileExtension = System.IO.Path.GetExtension(FileUpload1.PostedFile.FileName);
 
-                    String FileSavePath = Server.MapPath("~/App_Data/" + FileFileName);
+                    String FileSavePath = Server.MapPath("~/App_Data/" + Guid.NewGuid().ToString("N") + "_" + FileFileName);
                     FileUpload1.SaveAs(FileSavePath);
 
                     if (FileExtension == ".xls")
@@ -215,12 +215,12 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
 
                                         if (!DataList[i].CanInsertData)
                                         {
-                                            msg += "<td style=\"text-align:left;" + tablerowStyle + "\"><b>" + DataList[i].SupplierMaterialCode.ToString() + "</b></td>";
-                                            msg += "<td style=\"text-align:left;" + tablerowStyle + "\"><b>Error : " + DataList[i].ErrorText + "</b></td>";
+                                            msg += "<td style=\"text-align:left;" + tablerowStyle + "\"><b>" + HttpUtility.HtmlEncode(DataList[i].SupplierMaterialCode.ToString()) + "</b></td>";
+                                            msg += "<td style=\"text-align:left;" + tablerowStyle + "\"><b>Error : " + HttpUtility.HtmlEncode(DataList[i].ErrorText) + "</b></td>";
                                         }
                                         else // แบบถูกต้อง
                                         {
-                                            msg += "<td style=\"text-align:left;" + tablerowStyle + "\">" + DataList[i].SupplierMaterialCode.ToString() + "</td>";
+                                            msg += "<td style=\"text-align:left;" + tablerowStyle + "\">" + HttpUtility.HtmlEncode(DataList[i].SupplierMaterialCode.ToString()) + "</td>";
                                             msg += "<td style=\"text-align:left;" + tablerowStyle + "\">" + DataList[i].MaterialName + "</td>";
                                         }
                                         msg += "<td style=\"text-align:left;" + tablerowStyle + "\"></td>";
@@ -318,7 +318,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
         else
           Action = 1;
 
-        TargetFieldName = "window.open('SearchVendors.aspx?Action=" + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Action) + "&RequestFormID=DocumentTemplate_New&DocumentID=" + hdfDocumentID.Value + "&DocumentShopID=" + hdfDocumentShopID.Value + this.pms_url + "', '', 'width=800,height=600,toolbar=0,location=0,directories=0,status=0,menuBar=0,scrollBars=1,resizable=1' ); newWindow.focus()";
+        TargetFieldName = "window.open('SearchVendors.aspx?Action=" + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Action) + "&RequestFormID=DocumentTemplate_New&DocumentID=" + HttpUtility.JavaScriptStringEncode(hdfDocumentID.Value) + "&DocumentShopID=" + HttpUtility.JavaScriptStringEncode(hdfDocumentShopID.Value) + this.pms_url + "', '', 'width=800,height=600,toolbar=0,location=0,directories=0,status=0,menuBar=0,scrollBars=1,resizable=1' ); newWindow.focus()";
         this.Page.ClientScript.RegisterStartupScript(this.GetType(), "KEY", TargetFieldName, true);
     }
 
