@@ -20,25 +20,25 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
     {
         bool currentChecked;// checkbox Brand list
         DataTable brandlist;//tbl Brand list
-        int cntbndlst;//count Brand list
+        int brandIndex;
         StringBuilder sqlstrbuilder = new StringBuilder();
-     string deletecurrentvalues = "";
+     string sqlStatement = "";
 
         try
         {
             sqlstrbuilder = new StringBuilder();
             brandlist = GetBrandInfo();
-            deletecurrentvalues = "DELETE FROM documenttemplatebrandlink  WHERE templateid=" + Conversion.ToString(template_id) + " AND templateshopid=" + Conversion.ToString(template_shopid) + " AND docdetailid=" + Conversion.ToString(docdetail_id) + " AND materialid=" + Conversion.ToString(materail_id) + ";";
-            sqlstrbuilder.Append(deletecurrentvalues + "\r\n");
+            sqlStatement = "DELETE FROM documenttemplatebrandlink  WHERE templateid=" + Conversion.ToString(template_id) + " AND templateshopid=" + Conversion.ToString(template_shopid) + " AND docdetailid=" + Conversion.ToString(docdetail_id) + " AND materialid=" + Conversion.ToString(materail_id) + ";";
+            sqlstrbuilder.Append(sqlStatement + "\r\n");
 
 
-            for (cntbndlst = 0; cntbndlst <= brandlist.Rows.Count - 1; cntbndlst++)
+            for (brandIndex = 0; brandIndex <= brandlist.Rows.Count - 1; brandIndex++)
             {
-                if (cntbndlst >= maxBrandColumn)
+                if (brandIndex >= maxBrandColumn)
                     break;
 
                 currentChecked = false;
-                switch (cntbndlst)
+                switch (brandIndex)
                 {
                     case 0:
                         {
@@ -91,8 +91,8 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
 
                 if (currentChecked)
                 {
-                    deletecurrentvalues = Conversion.ToString("INSERT INTO documenttemplatebrandlink(templateid,templateshopid,brandid,docdetailid,materialid) VALUES(" + Conversion.ToString(template_id) + "," + Conversion.ToString(template_shopid) + "," + brandlist.Rows[cntbndlst]["ID"] + "," + docdetail_id + "," + materail_id + ");");
-                    sqlstrbuilder.Append(deletecurrentvalues + "\r\n");
+                    sqlStatement = "INSERT INTO documenttemplatebrandlink(templateid,templateshopid,brandid,docdetailid,materialid) VALUES(" + Conversion.ToString(template_id) + "," + Conversion.ToString(template_shopid) + "," + brandlist.Rows[brandIndex]["ID"] + "," + docdetail_id + "," + materail_id + ");";
+                    sqlstrbuilder.Append(sqlStatement + "\r\n");
                 }
             }
 
@@ -175,37 +175,35 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
                     case 1:
                         {
                             string errormsg = "";
-                            decimal amount, priceunit, Discount, Cost, Discount2;
-                            int joinofs;
-                            decimal deliverycost;
-                            string plitstrmat;
-                            string[] matsupplierinfo;
+                            decimal amount, priceunit, discountAmount, deliveryCost, discountPercent;
+                            int ordering;
+                            decimal deliveryCost2;
+                            string[] orderParts;
                             string supplierMaterialCode;
                             //check radio order
                             amount = 0;
                             priceunit = 0;
-                            Discount = 0;
-                            Cost = 0;
-                            joinofs = 1;
-                            deliverycost = 0;
-                            Discount2 = 0;
-                            plitstrmat = ddlorder.SelectedValue;
-                            matsupplierinfo = plitstrmat.Split('-');
-                            var matchoicele = matsupplierinfo[1];
+                            discountAmount = 0;
+                            deliveryCost = 0;
+                            ordering = 1;
+                            deliveryCost2 = 0;
+                            discountPercent = 0;
+                            orderParts = ddlorder.SelectedValue.Split('-');
+                            var orderChoice = orderParts[1];
 
 
-                            if (Operators.CompareString(matchoicele, Conversion.ToString(1), false) == 0)
+                            if (Operators.CompareString(orderChoice, Conversion.ToString(1), false) == 0)
                             {
-                                joinofs = 10;
+                                ordering = 10;
                             }
-                            else if (Operators.CompareString(matchoicele, Conversion.ToString(2), false) == 0)
+                            else if (Operators.CompareString(orderChoice, Conversion.ToString(2), false) == 0)
                             {
-                                joinofs = Conversion.ToInteger(matsupplierinfo[2]);
+                                ordering = Conversion.ToInteger(orderParts[2]);
                             }
 
-                            else if (Operators.CompareString(matchoicele, Conversion.ToString(3), false) == 0)
+                            else if (Operators.CompareString(orderChoice, Conversion.ToString(3), false) == 0)
                             {
-                                joinofs = (int)Math.Round(Conversion.ToDouble(matsupplierinfo[0]) - 10.0d);
+                                ordering = (int)Math.Round(Conversion.ToDouble(orderParts[0]) - 10.0d);
                             }
 
                             if (Versioned.IsNumeric(txtAmount.Text))
@@ -223,7 +221,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
 
                                 if (Versioned.IsNumeric(txtDiscount.Text))
                                 {
-                                    Discount2 = Conversion.ToDecimal(txtDiscount.Text);
+                                    discountPercent = Conversion.ToDecimal(txtDiscount.Text);
                                 }
                             }
                             else
@@ -231,18 +229,18 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
 
                                 if (Versioned.IsNumeric(txtDiscount.Text))
                                 {
-                                    Discount = Conversion.ToDecimal(txtDiscount.Text);
+                                    discountAmount = Conversion.ToDecimal(txtDiscount.Text);
                                 }
                             }
 
                             if (Versioned.IsNumeric(txtDeliveryCost.Text))
                             {
-                                Cost = Conversion.ToDecimal(txtDeliveryCost.Text);
+                                deliveryCost = Conversion.ToDecimal(txtDeliveryCost.Text);
                             }
 
                             if (Versioned.IsNumeric(txtDeliveryCost2.Text))
                             {
-                                deliverycost = Conversion.ToDecimal(txtDeliveryCost2.Text);
+                                deliveryCost2 = Conversion.ToDecimal(txtDeliveryCost2.Text);
                             }
 
                             if (Conversion.ToDouble(Request.QueryString["Action"]) == 2.0d)
@@ -250,12 +248,12 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
 
                                 // ADD material in detial
 
-                                if (AddMaterialInDocDetial(Conversion.ToInteger(hdfMaterialID.Value), amount, priceunit + Cost, Discount, Discount2, Conversion.ToInteger(ddlVAT.SelectedValue), Conversion.ToInteger(ddlUnit.SelectedValue), joinofs, Cost, deliverycost, 0, 0, 0, 0, 0, "", "", "", "", "", ref errormsg))
+                                if (AddMaterialInDocDetial(Conversion.ToInteger(hdfMaterialID.Value), amount, priceunit + deliveryCost, discountAmount, discountPercent, Conversion.ToInteger(ddlVAT.SelectedValue), Conversion.ToInteger(ddlUnit.SelectedValue), ordering, deliveryCost, deliveryCost2, 0, 0, 0, 0, 0, "", "", "", "", "", ref errormsg))
                                 {
 
                                     int RowID;
                                     RowID = docData.TemplateDetailList[docData.TemplateDetailList.Count - 1].DocDetailID;
-                                    UpdateOrderMaterial(Conversion.ToInteger(hdfMaterialID.Value), joinofs);
+                                    UpdateOrderMaterial(Conversion.ToInteger(hdfMaterialID.Value), ordering);
                                     //save supplier meterialcode
                                     objDB.sqlExecute("UPDATE documenttemplatedetail SET suppliermaterialcode='" + EscapeSqlText(HttpUtility.HtmlDecode(lbSupplierCode.Text)) + "',extravalue1=" + Conversion.ToString(priceunit) + " WHERE templateid=" + ToSqlNumber(hdfDocumentID.Value) + " AND templateshopid=" + ToSqlNumber(hdfDocumentShopID.Value) + " AND productid=" + hdfMaterialID.Value + " AND TemplateDetailID=" + Conversion.ToString(RowID), objCnn);
 
@@ -281,11 +279,11 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
                             {
                                 // UPDATE Material
                                 supplierMaterialCode = HttpUtility.HtmlDecode(lbSupplierCode.Text);
-                                if (UpdateMaterialInDocDetial(Conversion.ToInteger(hdfIndexList.Value), Conversion.ToInteger(hdfMaterialID.Value), amount, priceunit + Cost, Discount, Discount2, Conversion.ToInteger(ddlVAT.SelectedValue), Conversion.ToInteger(ddlUnit.SelectedValue), joinofs, Cost, deliverycost, 0, 0, 0, 0, 0, "", "", "", "", "", ref errormsg))
+                                if (UpdateMaterialInDocDetial(Conversion.ToInteger(hdfIndexList.Value), Conversion.ToInteger(hdfMaterialID.Value), amount, priceunit + deliveryCost, discountAmount, discountPercent, Conversion.ToInteger(ddlVAT.SelectedValue), Conversion.ToInteger(ddlUnit.SelectedValue), ordering, deliveryCost, deliveryCost2, 0, 0, 0, 0, 0, "", "", "", "", "", ref errormsg))
                                 {
                                     //save supplier meterialcode
                                     objDB.sqlExecute("UPDATE documenttemplatedetail SET suppliermaterialcode='" + EscapeSqlText(supplierMaterialCode) + "' ,extravalue1=" + Conversion.ToString(priceunit) + "  WHERE templateid=" + ToSqlNumber(hdfDocumentID.Value) + " AND templateshopid=" + ToSqlNumber(hdfDocumentShopID.Value) + " AND productid=" + hdfMaterialID.Value + " AND TemplateDetailID=" + ToSqlNumber(hdfDocDetailID.Value), objCnn);
-                                    UpdateOrderMaterial(Conversion.ToInteger(hdfMaterialID.Value), joinofs);
+                                    UpdateOrderMaterial(Conversion.ToInteger(hdfMaterialID.Value), ordering);
                                     //save material for brand link
                                     if (headHQOrBranch == 0)
                                     {
@@ -313,32 +311,30 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
 
                             string errormsg = "";
                             decimal amount;
-                            int joinofs;
-                            string plitstrmat;
-                            string[] matsupplierinfo;
+                            int ordering;
+                            string[] orderParts;
                             string supplierMaterialCode;
                             //check radio order
                             amount = 0;
 
-                            joinofs = 1;
+                            ordering = 1;
 
-                            plitstrmat = ddlorder.SelectedValue;
-                            matsupplierinfo = plitstrmat.Split('-');
-                            var matchoicele = matsupplierinfo[1];
+                            orderParts = ddlorder.SelectedValue.Split('-');
+                            var orderChoice = orderParts[1];
 
 
-                            if (Operators.CompareString(matchoicele, Conversion.ToString(1), false) == 0)
+                            if (Operators.CompareString(orderChoice, Conversion.ToString(1), false) == 0)
                             {
-                                joinofs = 10;
+                                ordering = 10;
                             }
-                            else if (Operators.CompareString(matchoicele, Conversion.ToString(2), false) == 0)
+                            else if (Operators.CompareString(orderChoice, Conversion.ToString(2), false) == 0)
                             {
-                                joinofs = Conversion.ToInteger(matsupplierinfo[2]);
+                                ordering = Conversion.ToInteger(orderParts[2]);
                             }
 
-                            else if (Operators.CompareString(matchoicele, Conversion.ToString(3), false) == 0)
+                            else if (Operators.CompareString(orderChoice, Conversion.ToString(3), false) == 0)
                             {
-                                joinofs = (int)Math.Round(Conversion.ToDouble(matsupplierinfo[0]) - 10.0d);
+                                ordering = (int)Math.Round(Conversion.ToDouble(orderParts[0]) - 10.0d);
                             }
 
                             if (Versioned.IsNumeric(txtAmount.Text))
@@ -351,12 +347,12 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
 
                                 // ADD material in detial
 
-                                if (AddMaterialInDocDetial(Conversion.ToInteger(hdfMaterialID.Value), amount, Conversion.ToInteger(ddlUnit.SelectedValue), joinofs, ref errormsg))
+                                if (AddMaterialInDocDetial(Conversion.ToInteger(hdfMaterialID.Value), amount, Conversion.ToInteger(ddlUnit.SelectedValue), ordering, ref errormsg))
                                 {
 
                                     int RowID;
                                     RowID = docData.TemplateDetailList[docData.TemplateDetailList.Count - 1].DocDetailID;
-                                    UpdateOrderMaterial(Conversion.ToInteger(hdfMaterialID.Value), joinofs);
+                                    UpdateOrderMaterial(Conversion.ToInteger(hdfMaterialID.Value), ordering);
                                     //save supplier meterialcode
                                     objDB.sqlExecute("UPDATE documenttemplatedetail SET suppliermaterialcode='" + EscapeSqlText(HttpUtility.HtmlDecode(lbSupplierCode.Text)) + "' WHERE templateid=" + ToSqlNumber(hdfDocumentID.Value) + " AND templateshopid=" + ToSqlNumber(hdfDocumentShopID.Value) + " AND productid=" + hdfMaterialID.Value, objCnn);
 
@@ -381,10 +377,10 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
                                 // UPDATE Material
                                 supplierMaterialCode = HttpUtility.HtmlDecode(lbSupplierCode.Text);
 
-                                if (UpdateMaterialInDocDetial(Conversion.ToInteger(hdfIndexList.Value), Conversion.ToInteger(hdfMaterialID.Value), amount, Conversion.ToInteger(ddlUnit.SelectedValue), joinofs, ref errormsg))
+                                if (UpdateMaterialInDocDetial(Conversion.ToInteger(hdfIndexList.Value), Conversion.ToInteger(hdfMaterialID.Value), amount, Conversion.ToInteger(ddlUnit.SelectedValue), ordering, ref errormsg))
                                 {
 
-                                    UpdateOrderMaterial(Conversion.ToInteger(hdfMaterialID.Value), joinofs);
+                                    UpdateOrderMaterial(Conversion.ToInteger(hdfMaterialID.Value), ordering);
 
                                     //save supplier meterialcode
                                     objDB.sqlExecute("UPDATE documenttemplatedetail SET suppliermaterialcode='" + EscapeSqlText(supplierMaterialCode) + "' WHERE templateid=" + ToSqlNumber(hdfDocumentID.Value) + " AND templateshopid=" + ToSqlNumber(hdfDocumentShopID.Value) + " AND productid=" + hdfMaterialID.Value, objCnn);
@@ -426,13 +422,12 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
         StringBuilder sqlstr = new StringBuilder();
         newDocOrdering = 0;
         tmpDocOrdering = 0;
-        Inventory_DocumentTemplate_New d = this;
         int docshopid = Conversion.ToInteger(Request.QueryString["DocumentShopID"]);
         int docid = Conversion.ToInteger(Request.QueryString["DocumentID"]);
         int olddocshopid = Conversion.ToInteger(Request.QueryString["OldDocumentShopID"]);
         int olddocid = Conversion.ToInteger(Request.QueryString["OldDocumentID"]);
         string errormsg = "";
-        if (d.LoadNewDocument(docshopid, docid, olddocshopid, olddocid, ref errormsg))
+        if (LoadNewDocument(docshopid, docid, olddocshopid, olddocid, ref errormsg))
         {
             if (docData.TemplateDetailList.Count > 0)
             {
@@ -487,51 +482,48 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
         if (checkConHQ)
         {
 
-            string tmpArry;
-            int[] arryIndex;
+            string tickedRows;
+            int[] docDetailIDs;
             string strMsg = "";
-            tmpArry = Request.Form["chk"];
-            string strArry = "";
+            tickedRows = Request.Form["chk"];
 
-            if ((Operators.CompareString(tmpArry, "", false) != 0))
+            if ((Operators.CompareString(tickedRows, "", false) != 0))
             {
-                strArry = tmpArry;
-
-                if (strArry.IndexOf(",") >= 0)
+                if (tickedRows.IndexOf(",") >= 0)
                 {
-                    var strlis = strArry.Split(',');
-                    arryIndex = new int[0];
+                    var tickedValues = tickedRows.Split(',');
+                    docDetailIDs = new int[0];
 
-                    for (int i = 0, loopTo = unchecked(strlis.Length) - 1; i <= loopTo; i++)
+                    for (int i = 0, loopTo = tickedValues.Length - 1; i <= loopTo; i++)
                     {
-                        arryIndex = (int[])Utils.CopyArray(arryIndex, new int[checked(unchecked(arryIndex.Length) + 1)]);
-                        arryIndex[checked(unchecked(arryIndex.Length) - 1)] = Conversion.ToInteger(strlis[i]);
+                        docDetailIDs = (int[])Utils.CopyArray(docDetailIDs, new int[docDetailIDs.Length + 1]);
+                        docDetailIDs[docDetailIDs.Length - 1] = Conversion.ToInteger(tickedValues[i]);
                     }
                 }
                 else
                 {
 
-                    arryIndex = new int[0];
-                    arryIndex = (int[])Utils.CopyArray(arryIndex, new int[checked(unchecked(arryIndex.Length) + 1)]);
-                    arryIndex[checked(unchecked(arryIndex.Length) - 1)] = Conversion.ToInteger(strArry);
+                    docDetailIDs = new int[0];
+                    docDetailIDs = (int[])Utils.CopyArray(docDetailIDs, new int[docDetailIDs.Length + 1]);
+                    docDetailIDs[docDetailIDs.Length - 1] = Conversion.ToInteger(tickedRows);
                 }
 
-                if (arryIndex.Count() > 0)
+                if (docDetailIDs.Count() > 0)
                 {
                     if (Conversion.ToDouble(Request.QueryString["Action"]) == 2.0d)
                     {
-                        if (DeleteMaterialInDocDetail(arryIndex, ref strMsg))
+                        if (DeleteMaterialInDocDetail(docDetailIDs, ref strMsg))
                         {
                             ///ลบดาต้าใน Brandlink
-                            StringBuilder getstringsupplierbrand;
+                            StringBuilder deleteBrandLinks;
 
-                            getstringsupplierbrand = new StringBuilder();
-                            for (int k = 0, loopTo1 = unchecked(arryIndex.Length) - 1; k <= loopTo1; k++)
-                                getstringsupplierbrand.Append("DELETE FROM documenttemplatebrandlink  WHERE templateid=" + ToSqlNumber(hdfDocumentID.Value) + " AND templateshopid=" + ToSqlNumber(hdfDocumentShopID.Value) + " AND docdetailid=" + Conversion.ToString(arryIndex[k]) + ";" + "\r" + "\n");
+                            deleteBrandLinks = new StringBuilder();
+                            for (int k = 0, loopTo1 = docDetailIDs.Length - 1; k <= loopTo1; k++)
+                                deleteBrandLinks.Append("DELETE FROM documenttemplatebrandlink  WHERE templateid=" + ToSqlNumber(hdfDocumentID.Value) + " AND templateshopid=" + ToSqlNumber(hdfDocumentShopID.Value) + " AND docdetailid=" + Conversion.ToString(docDetailIDs[k]) + ";" + "\r" + "\n");
 
-                            if ((Operators.CompareString(getstringsupplierbrand.ToString(), "", false) != 0))
+                            if ((Operators.CompareString(deleteBrandLinks.ToString(), "", false) != 0))
                             {
-                                objDB.sqlExecute(getstringsupplierbrand.ToString(), objCnn);
+                                objDB.sqlExecute(deleteBrandLinks.ToString(), objCnn);
                             }
 
                             Response.Redirect("DocumentTemplate_New.aspx?Action=2&DocumentID=" + hdfDocumentID.Value + "&DocumentShopID=" + hdfDocumentShopID.Value + pms_url);
@@ -546,7 +538,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, IRequi
                     else if (Conversion.ToDouble(Request.QueryString["Action"]) == 3.0d)
                     {
 
-                        if (DeleteMaterialInDocDetail(arryIndex, ref strMsg))
+                        if (DeleteMaterialInDocDetail(docDetailIDs, ref strMsg))
                         {
                             Response.Redirect("DocumentTemplate_New.aspx?Action=2&DocumentID=" + hdfDocumentID.Value + "&DocumentShopID=" + hdfDocumentShopID.Value + pms_url);
 
