@@ -40,9 +40,8 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
             List<ClsWebInventory.ListItem_Data> doc_status_list = default(List<ClsWebInventory.ListItem_Data>);
             doc_status_list = ClsWebInventory.Documents.Status(langID);
             if (doc_status_list.Count > 0) {
-                var _with1 = doc_status_list;
                 int loopj = 0;
-                for (loopj = 0; loopj <= _with1.Count - 1; loopj++) {
+                for (loopj = 0; loopj <= doc_status_list.Count - 1; loopj++) {
                     if (doc_status_list[loopj].Value == objDocData.TemplateStatus) {
                         lbDocumentStatus.Text = doc_status_list[loopj].Text;
                         break;
@@ -121,15 +120,15 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
         sqlText = "";
         BrandCode = "";
         filter = "";
-        DataTable dtb = new DataTable();
-        DataTable dtb3 = new DataTable();
-        DataTable dtb2 = new DataTable();
+        DataTable brandLinks = new DataTable();
+        DataTable hiddenMaterials = new DataTable();
+        DataTable brands = new DataTable();
         try {
-            dtb2 = GetBrandInfo();
+            brands = GetBrandInfo();
             sqlText = "SELECT * FROM documenttemplatebrandlink WHERE templateid=" + Convert.ToString(objDocData.TemplateID) + " and templateshopid=" + Convert.ToString(objDocData.TemplateShopID);
-            dtb = objDB.List(sqlText, objCnn);
+            brandLinks = objDB.List(sqlText, objCnn);
             sqlText = "SELECT * FROM documenttemplatehidematerial WHERE templateid=" + Convert.ToString(objDocData.TemplateID) + " and templateshopid=" + Convert.ToString(objDocData.TemplateShopID);
-            dtb3 = objDB.List(sqlText, objCnn);
+            hiddenMaterials = objDB.List(sqlText, objCnn);
         } catch (Exception ex) {
             msgResponse.Text = ex.Message;
         }
@@ -143,33 +142,32 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
         lblBrand6.Text = "";
         lblBrand7.Text = "";
         lblBrand8.Text = "";
-        var _with2 = dtb2;
         int loopindex = 0;
-        for (loopindex = 0; loopindex <= _with2.Rows.Count - 1; loopindex++) {
+        for (loopindex = 0; loopindex <= brands.Rows.Count - 1; loopindex++) {
             switch (loopindex) {
                 case 0:
-                    lblBrand1.Text = Convert.ToString(_with2.Rows[loopindex]["BrandCode"]);
+                    lblBrand1.Text = Convert.ToString(brands.Rows[loopindex]["BrandCode"]);
                     break;
                 case 1:
-                    lblBrand2.Text = Convert.ToString(_with2.Rows[loopindex]["BrandCode"]);
+                    lblBrand2.Text = Convert.ToString(brands.Rows[loopindex]["BrandCode"]);
                     break;
                 case 2:
-                    lblBrand3.Text = Convert.ToString(_with2.Rows[loopindex]["BrandCode"]);
+                    lblBrand3.Text = Convert.ToString(brands.Rows[loopindex]["BrandCode"]);
                     break;
                 case 3:
-                    lblBrand4.Text = Convert.ToString(_with2.Rows[loopindex]["BrandCode"]);
+                    lblBrand4.Text = Convert.ToString(brands.Rows[loopindex]["BrandCode"]);
                     break;
                 case 4:
-                    lblBrand5.Text = Convert.ToString(_with2.Rows[loopindex]["BrandCode"]);
+                    lblBrand5.Text = Convert.ToString(brands.Rows[loopindex]["BrandCode"]);
                     break;
                 case 5:
-                    lblBrand6.Text = Convert.ToString(_with2.Rows[loopindex]["BrandCode"]);
+                    lblBrand6.Text = Convert.ToString(brands.Rows[loopindex]["BrandCode"]);
                     break;
                 case 6:
-                    lblBrand7.Text = Convert.ToString(_with2.Rows[loopindex]["BrandCode"]);
+                    lblBrand7.Text = Convert.ToString(brands.Rows[loopindex]["BrandCode"]);
                     break;
                 case 7:
-                    lblBrand8.Text = Convert.ToString(_with2.Rows[loopindex]["BrandCode"]);
+                    lblBrand8.Text = Convert.ToString(brands.Rows[loopindex]["BrandCode"]);
                     break;
             }
         }
@@ -221,15 +219,15 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
         ddlorder.Items.Insert(0, txtRow1);
         ddlorder.Items[0].Value = Convert.ToString(10) + "-" + Convert.ToString(1);
         if (objDocData.TemplateDetailList.Count > 0) {
-            var _with3 = objDocData.TemplateDetailList;
+            var detailList = objDocData.TemplateDetailList;
             int loop = 0;
-            for (loop = 0; loop <= _with3.Count - 1; loop++) {
+            for (loop = 0; loop <= detailList.Count - 1; loop++) {
                 ddlorder.Items.Insert(loop + 1, txtRow3 + Convert.ToString(loop + 1) + "-" + Convert.ToString(loop + 2));
-                ddlorder.Items[loop + 1].Value = Convert.ToString(((loop + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(_with3[loop].DocDetailOrdering);
+                ddlorder.Items[loop + 1].Value = Convert.ToString(((loop + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(detailList[loop].DocDetailOrdering);
             }
-            ddlorder.Items.Insert(_with3.Count + 1, txtRow2);
-            ddlorder.Items[_with3.Count + 1].Value = Convert.ToString(((_with3.Count + 2) * 10)) + "-" + Convert.ToString(3);
-            ddlorder.SelectedValue = Convert.ToString(((_with3.Count + 2) * 10)) + "-" + Convert.ToString(3);
+            ddlorder.Items.Insert(detailList.Count + 1, txtRow2);
+            ddlorder.Items[detailList.Count + 1].Value = Convert.ToString(((detailList.Count + 2) * 10)) + "-" + Convert.ToString(3);
+            ddlorder.SelectedValue = Convert.ToString(((detailList.Count + 2) * 10)) + "-" + Convert.ToString(3);
             if (Request.QueryString["selMaterial"] != null) {
                 switch (actionBy) {
                     case FocusControl.Initail:
@@ -247,21 +245,21 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                 }
             }
             int loopj = 0;
-            for (loopj = 0; loopj <= _with3.Count - 1; loopj++) {
-                if (rowInEditMode == _with3[loopj].DocDetailID) {
+            for (loopj = 0; loopj <= detailList.Count - 1; loopj++) {
+                if (rowInEditMode == detailList[loopj].DocDetailID) {
                     isEdit = true;
-                    MaterialCode = _with3[loopj].MaterialCode;
-                    UnitID = _with3[loopj].UnitID;
-                    MaterialVATType = _with3[loopj].MaterialVATType;
-                    Amount = _with3[loopj].Amount;
-                    PricePerUnit = Convert.ToDecimal(_with3[loopj].ExtraValue1.ToString(formatObject.CurrencyFormat, InvC));
-                    PricePerUnitIncludeDelivery = Convert.ToDecimal(_with3[loopj].PricePerUnit.ToString(formatObject.CurrencyFormat, InvC));
-                    Discount = Convert.ToDecimal(_with3[loopj].MaterialDiscount.ToString(formatObject.CurrencyFormat, InvC));
-                    MaterialNetPrice = Convert.ToDecimal(_with3[loopj].MaterialNetPrice.ToString(formatObject.CurrencyFormat, InvC));
-                    DocDetailOrdering = _with3[loopj].DocDetailOrdering;
-                    SupplierMaterialCode = _with3[loopj].SupplierMaterialCode.ToString();
-                    DeliveryCost = Convert.ToDecimal(_with3[loopj].DeliveryCost.ToString(formatObject.CurrencyFormat, InvC));
-                    DeliveryCost2 = Convert.ToDecimal(_with3[loopj].DeliveryCost2.ToString(formatObject.CurrencyFormat, InvC));
+                    MaterialCode = detailList[loopj].MaterialCode;
+                    UnitID = detailList[loopj].UnitID;
+                    MaterialVATType = detailList[loopj].MaterialVATType;
+                    Amount = detailList[loopj].Amount;
+                    PricePerUnit = Convert.ToDecimal(detailList[loopj].ExtraValue1.ToString(formatObject.CurrencyFormat, InvC));
+                    PricePerUnitIncludeDelivery = Convert.ToDecimal(detailList[loopj].PricePerUnit.ToString(formatObject.CurrencyFormat, InvC));
+                    Discount = Convert.ToDecimal(detailList[loopj].MaterialDiscount.ToString(formatObject.CurrencyFormat, InvC));
+                    MaterialNetPrice = Convert.ToDecimal(detailList[loopj].MaterialNetPrice.ToString(formatObject.CurrencyFormat, InvC));
+                    DocDetailOrdering = detailList[loopj].DocDetailOrdering;
+                    SupplierMaterialCode = detailList[loopj].SupplierMaterialCode.ToString();
+                    DeliveryCost = Convert.ToDecimal(detailList[loopj].DeliveryCost.ToString(formatObject.CurrencyFormat, InvC));
+                    DeliveryCost2 = Convert.ToDecimal(detailList[loopj].DeliveryCost2.ToString(formatObject.CurrencyFormat, InvC));
                     if (actionBy != FocusControl.Initail) {
                         // a change posted back from the row editor: what was typed there stays
                         UnitID = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(this.ddlUnit.SelectedValue);
@@ -322,38 +320,38 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                         rowStyle = 0;
                     }
                     builder1.Append("<td style=\"text-align:center;\">" + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(loopj + 1) + "</td>");
-                    builder1.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"cb" + loopj + "\" class=\"chks_12\" name=\"chk\" value=\"" + _with3[loopj].DocDetailID + "\"></td>");
+                    builder1.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"cb" + loopj + "\" class=\"chks_12\" name=\"chk\" value=\"" + detailList[loopj].DocDetailID + "\"></td>");
                     if ((objDocData.TemplateStatus == 1)) {
                         if (headHQOrBranch == 0) {
                             if ((dtSetting.Rows.Count > 0 && dtSetting.Columns.Contains("AllowRowEditAtHQ"))) {
                                 if ((Operators.ConditionalCompareObjectEqual(dtSetting.Rows[0]["AllowRowEditAtHQ"], 1, false))) {
-                                    builder1.Append("<td style=\"text-align:left;\"><a href=\"DocumentTemplate_New.aspx?Action=3&ModeEdit=1&DocDetailID=" + Convert.ToString(_with3[loopj].DocDetailID) + "&DocumentID=" + this.hdfDocumentID.Value + "&DocumentShopID=" + this.hdfDocumentShopID.Value + "&DocDetailOrdering=" + Convert.ToString(((loopj + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(_with3[loopj].DocDetailOrdering) + pms_url + "\">" + _with3[loopj].MaterialCode + "</a></td>");
+                                    builder1.Append("<td style=\"text-align:left;\"><a href=\"DocumentTemplate_New.aspx?Action=3&ModeEdit=1&DocDetailID=" + Convert.ToString(detailList[loopj].DocDetailID) + "&DocumentID=" + this.hdfDocumentID.Value + "&DocumentShopID=" + this.hdfDocumentShopID.Value + "&DocDetailOrdering=" + Convert.ToString(((loopj + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(detailList[loopj].DocDetailOrdering) + pms_url + "\">" + detailList[loopj].MaterialCode + "</a></td>");
                                 } else {
-                                    builder1.Append("<td style=\"text-align:left;\">" + _with3[loopj].MaterialCode + "</td>");
+                                    builder1.Append("<td style=\"text-align:left;\">" + detailList[loopj].MaterialCode + "</td>");
                                 }
                             } else {
-                                builder1.Append("<td style=\"text-align:left;\"><a href=\"DocumentTemplate_New.aspx?Action=3&ModeEdit=1&DocDetailID=" + Convert.ToString(_with3[loopj].DocDetailID) + "&DocumentID=" + this.hdfDocumentID.Value + "&DocumentShopID=" + this.hdfDocumentShopID.Value + "&DocDetailOrdering=" + Convert.ToString(((loopj + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(_with3[loopj].DocDetailOrdering) + pms_url + "\">" + _with3[loopj].MaterialCode + "</a></td>");
+                                builder1.Append("<td style=\"text-align:left;\"><a href=\"DocumentTemplate_New.aspx?Action=3&ModeEdit=1&DocDetailID=" + Convert.ToString(detailList[loopj].DocDetailID) + "&DocumentID=" + this.hdfDocumentID.Value + "&DocumentShopID=" + this.hdfDocumentShopID.Value + "&DocDetailOrdering=" + Convert.ToString(((loopj + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(detailList[loopj].DocDetailOrdering) + pms_url + "\">" + detailList[loopj].MaterialCode + "</a></td>");
                             }
                         } else if ((dtSetting.Rows.Count > 0 && dtSetting.Columns.Contains("AllowRowEditAtBranch"))) {
                             if ((Operators.ConditionalCompareObjectEqual(dtSetting.Rows[0]["AllowRowEditAtBranch"], 1, false))) {
-                                builder1.Append("<td style=\"text-align:left;\"><a href=\"DocumentTemplate_New.aspx?Action=3&ModeEdit=1&DocDetailID=" + Convert.ToString(_with3[loopj].DocDetailID) + "&DocumentID=" + this.hdfDocumentID.Value + "&DocumentShopID=" + this.hdfDocumentShopID.Value + "&DocDetailOrdering=" + Convert.ToString(((loopj + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(_with3[loopj].DocDetailOrdering) + pms_url + "\">" + _with3[loopj].MaterialCode + "</a></td>");
+                                builder1.Append("<td style=\"text-align:left;\"><a href=\"DocumentTemplate_New.aspx?Action=3&ModeEdit=1&DocDetailID=" + Convert.ToString(detailList[loopj].DocDetailID) + "&DocumentID=" + this.hdfDocumentID.Value + "&DocumentShopID=" + this.hdfDocumentShopID.Value + "&DocDetailOrdering=" + Convert.ToString(((loopj + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(detailList[loopj].DocDetailOrdering) + pms_url + "\">" + detailList[loopj].MaterialCode + "</a></td>");
                             } else {
-                                builder1.Append("<td style=\"text-align:left;\">" + _with3[loopj].MaterialCode + "</td>");
+                                builder1.Append("<td style=\"text-align:left;\">" + detailList[loopj].MaterialCode + "</td>");
                             }
                         } else {
-                            builder1.Append("<td style=\"text-align:left;\"><a href=\"DocumentTemplate_New.aspx?Action=3&ModeEdit=1&DocDetailID=" + Convert.ToString(_with3[loopj].DocDetailID) + "&DocumentID=" + this.hdfDocumentID.Value + "&DocumentShopID=" + this.hdfDocumentShopID.Value + "&DocDetailOrdering=" + Convert.ToString(((loopj + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(_with3[loopj].DocDetailOrdering) + pms_url + "\">" + _with3[loopj].MaterialCode + "</a></td>");
+                            builder1.Append("<td style=\"text-align:left;\"><a href=\"DocumentTemplate_New.aspx?Action=3&ModeEdit=1&DocDetailID=" + Convert.ToString(detailList[loopj].DocDetailID) + "&DocumentID=" + this.hdfDocumentID.Value + "&DocumentShopID=" + this.hdfDocumentShopID.Value + "&DocDetailOrdering=" + Convert.ToString(((loopj + 2) * 10)) + "-" + Convert.ToString(2) + "-" + Convert.ToString(detailList[loopj].DocDetailOrdering) + pms_url + "\">" + detailList[loopj].MaterialCode + "</a></td>");
                         }
                     } else {
-                        builder1.Append("<td style=\"text-align:left;\">" + _with3[loopj].MaterialCode + "</td>");
+                        builder1.Append("<td style=\"text-align:left;\">" + detailList[loopj].MaterialCode + "</td>");
                     }
-                    builder1.Append(" <td style=\"text-align:left;\">" + System.Web.HttpUtility.HtmlEncode(_with3[loopj].SupplierMaterialCode) + "</td>");
-                    builder1.Append(" <td style=\"text-align:left;\">" + _with3[loopj].MaterialName + "</td>");
+                    builder1.Append(" <td style=\"text-align:left;\">" + System.Web.HttpUtility.HtmlEncode(detailList[loopj].SupplierMaterialCode) + "</td>");
+                    builder1.Append(" <td style=\"text-align:left;\">" + detailList[loopj].MaterialName + "</td>");
                     switch (docSetting.UsePrice) {
                         case 1:
-                            builder1.Append("<td style=\"text-align:center;\">" + _with3[loopj].Amount.ToString(formatObject.MaterialQtyFormat, InvC) + "</td>");
-                            builder1.Append("<td style=\"text-align:right;\">" + _with3[loopj].ExtraValue1.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
-                            builder1.Append("<td style=\"text-align:left;\">" + _with3[loopj].UnitName + "</td>");
-                            switch (_with3[loopj].MaterialVATType) {
+                            builder1.Append("<td style=\"text-align:center;\">" + detailList[loopj].Amount.ToString(formatObject.MaterialQtyFormat, InvC) + "</td>");
+                            builder1.Append("<td style=\"text-align:right;\">" + detailList[loopj].ExtraValue1.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
+                            builder1.Append("<td style=\"text-align:left;\">" + detailList[loopj].UnitName + "</td>");
+                            switch (detailList[loopj].MaterialVATType) {
                                 case 0:
                                     builder1.Append("<td style=\"text-align:center;\">N</td>");
                                     break;
@@ -364,37 +362,36 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                                     builder1.Append("<td style=\"text-align:center;\">V</td>");
                                     break;
                             }
-                            builder1.Append("<td style=\"text-align:center;\">" + _with3[loopj].DeliveryCost.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
-                            builder1.Append("<td style=\"text-align:center;\">" + _with3[loopj].PricePerUnit.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
+                            builder1.Append("<td style=\"text-align:center;\">" + detailList[loopj].DeliveryCost.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
+                            builder1.Append("<td style=\"text-align:center;\">" + detailList[loopj].PricePerUnit.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
                             checkedAttr = "";
                             if (cbshowdata == true) {
-                                DisplayTemplateDetailCheckBoxForEachBrand(dtSetting, dtb2, objDocData, loopj, dtb, ref builder1);
+                                DisplayTemplateDetailCheckBoxForEachBrand(dtSetting, brands, objDocData, loopj, brandLinks, ref builder1);
                             } else {
                                 if (dtSetting.Rows.Count > 0) {
                                     if ((Operators.ConditionalCompareObjectNotEqual(dtSetting.Rows[0]["ShowColumnBrand"], 0, false)) & headHQOrBranch == 0) {
-                                        var _with4 = dtb2;
                                         int loopj1 = 0;
-                                        for (loopj1 = 0; loopj1 <= _with4.Rows.Count - 1; loopj1++) {
-                                            filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", _with4.Rows[loopj1]["id"]), " and materialid="), _with3[loopj].MaterialID), " and docdetailid="), _with3[loopj].DocDetailID));
-                                            DataRow[] drb = dtb.Select(filter);
+                                        for (loopj1 = 0; loopj1 <= brands.Rows.Count - 1; loopj1++) {
+                                            filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", brands.Rows[loopj1]["id"]), " and materialid="), detailList[loopj].MaterialID), " and docdetailid="), detailList[loopj].DocDetailID));
+                                            DataRow[] drb = brandLinks.Select(filter);
                                             if ((drb.GetUpperBound(0) >= 0)) {
                                                 checkedAttr = "checked";
                                             } else {
                                                 checkedAttr = "";
                                             }
-                                            builder1.Append (Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td style=\"text-align:center;\"><span title=\"", _with4.Rows[loopj1]["brandcode"]), "\">"), "<input title=\"Text To Shop Data\" type=\"checkbox\" id=\"chksc_"), _with4.Rows[loopj1]["brandcode"]), "\" type=\"checkbox\" class=\"chksc_"), _with4.Rows[loopj1]["brandcode"]), "\" name=\"chksc_"), _with4.Rows[loopj1]["brandcode"]), "\" value=\""), _with3[loopj].DocDetailID), "|"), _with3[loopj].MaterialID), "\" "), checkedAttr), "></span></td>"));
+                                            builder1.Append (Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td style=\"text-align:center;\"><span title=\"", brands.Rows[loopj1]["brandcode"]), "\">"), "<input title=\"Text To Shop Data\" type=\"checkbox\" id=\"chksc_"), brands.Rows[loopj1]["brandcode"]), "\" type=\"checkbox\" class=\"chksc_"), brands.Rows[loopj1]["brandcode"]), "\" name=\"chksc_"), brands.Rows[loopj1]["brandcode"]), "\" value=\""), detailList[loopj].DocDetailID), "|"), detailList[loopj].MaterialID), "\" "), checkedAttr), "></span></td>"));
                                         }
                                     }
                                 }
                             }
-                            filter = "materialid=" + Convert.ToString(_with3[loopj].MaterialID) + " and docdetailid=" + Convert.ToString(_with3[loopj].DocDetailID);
-                            DataRow[] drch2 = dtb3.Select(filter);
+                            filter = "materialid=" + Convert.ToString(detailList[loopj].MaterialID) + " and docdetailid=" + Convert.ToString(detailList[loopj].DocDetailID);
+                            DataRow[] drch2 = hiddenMaterials.Select(filter);
                             if ((drch2.GetUpperBound(0) >= 0)) {
                                 checkedAttr = "checked";
                             } else {
                                 checkedAttr = "";
                             }
-                            builder1.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_has\" type=\"checkbox\" title=\"Hide\" class=\"chksc_has\" name=\"chksc_has\" value=\"" + _with3[loopj].DocDetailID + "|" + _with3[loopj].MaterialID + "\"" + checkedAttr + "></td>");
+                            builder1.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_has\" type=\"checkbox\" title=\"Hide\" class=\"chksc_has\" name=\"chksc_has\" value=\"" + detailList[loopj].DocDetailID + "|" + detailList[loopj].MaterialID + "\"" + checkedAttr + "></td>");
                             builder1.Append("<td style=\"text-align:center;\"></td>");
                             this.thDiscount.Style.Add("display", "none");
                             this.thTotal.Style.Add("display", "none");
@@ -407,37 +404,36 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                             this.trGrandTotal.Style.Add("display", "none");
                             break;
                         default:
-                            builder1.Append("<td style=\"text-align:center;\">" + _with3[loopj].Amount.ToString(formatObject.MaterialQtyFormat, InvC) + "</td>");
-                            builder1.Append("<td style=\"text-align:left;\">" + _with3[loopj].UnitName + "</td>");
+                            builder1.Append("<td style=\"text-align:center;\">" + detailList[loopj].Amount.ToString(formatObject.MaterialQtyFormat, InvC) + "</td>");
+                            builder1.Append("<td style=\"text-align:left;\">" + detailList[loopj].UnitName + "</td>");
                             checkedAttr = "";
                             if (cbshowdata == true) {
-                                DisplayTemplateDetailCheckBoxForEachBrand(dtSetting, dtb2, objDocData, loopj, dtb, ref builder1);
+                                DisplayTemplateDetailCheckBoxForEachBrand(dtSetting, brands, objDocData, loopj, brandLinks, ref builder1);
                             } else {
                                 if (dtSetting.Rows.Count > 0) {
                                     if ((Operators.ConditionalCompareObjectNotEqual(dtSetting.Rows[0]["ShowColumnBrand"], 0, false)) & (headHQOrBranch == 0)) {
-                                        var _with5 = dtb2;
                                         int loopj2 = 0;
-                                        for (loopj2 = 0; loopj2 <= _with5.Rows.Count - 1; loopj2++) {
-                                            filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", _with5.Rows[loopj2]["id"]), " and materialid="), _with3[loopj].MaterialID), " and docdetailid="), _with3[loopj].DocDetailID));
-                                            DataRow[] drb2 = dtb.Select(filter);
+                                        for (loopj2 = 0; loopj2 <= brands.Rows.Count - 1; loopj2++) {
+                                            filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", brands.Rows[loopj2]["id"]), " and materialid="), detailList[loopj].MaterialID), " and docdetailid="), detailList[loopj].DocDetailID));
+                                            DataRow[] drb2 = brandLinks.Select(filter);
                                             if ((drb2.GetUpperBound(0) >= 0)) {
                                                 checkedAttr = "checked";
                                             } else {
                                                 checkedAttr = "";
                                             }
-                                            builder1.Append (Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td style=\"text-align:center;\"><span title=\"", _with5.Rows[loopj2]["brandcode"]), "\"><input type=\"checkbox\" id=\"chksc_"), _with5.Rows[loopj2]["brandcode"]), "\" type=\"checkbox\" class=\"chksc_"), _with5.Rows[loopj2]["brandcode"]), "\" name=\"chksc_"), _with5.Rows[loopj2]["brandcode"]), "\" value=\""), _with3[loopj].DocDetailID), "|"), _with3[loopj].MaterialID), "\" "), checkedAttr), "></span></td>"));
+                                            builder1.Append (Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td style=\"text-align:center;\"><span title=\"", brands.Rows[loopj2]["brandcode"]), "\"><input type=\"checkbox\" id=\"chksc_"), brands.Rows[loopj2]["brandcode"]), "\" type=\"checkbox\" class=\"chksc_"), brands.Rows[loopj2]["brandcode"]), "\" name=\"chksc_"), brands.Rows[loopj2]["brandcode"]), "\" value=\""), detailList[loopj].DocDetailID), "|"), detailList[loopj].MaterialID), "\" "), checkedAttr), "></span></td>"));
                                         }
                                     }
                                 }
                             }
-                            filter = "materialid=" + Convert.ToString(_with3[loopj].MaterialID) + " and docdetailid=" + Convert.ToString(_with3[loopj].DocDetailID);
-                            DataRow[] drch1 = dtb3.Select(filter);
+                            filter = "materialid=" + Convert.ToString(detailList[loopj].MaterialID) + " and docdetailid=" + Convert.ToString(detailList[loopj].DocDetailID);
+                            DataRow[] drch1 = hiddenMaterials.Select(filter);
                             if ((drch1.GetUpperBound(0) >= 0)) {
                                 checkedAttr = "checked";
                             } else {
                                 checkedAttr = "";
                             }
-                            builder1.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_has\" title=\"Hide\" type=\"checkbox\" class=\"chksc_has\" name=\"chksc_has\" value=\"" + _with3[loopj].DocDetailID + "|" + _with3[loopj].MaterialID + "\"" + checkedAttr + "></td>");
+                            builder1.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_has\" title=\"Hide\" type=\"checkbox\" class=\"chksc_has\" name=\"chksc_has\" value=\"" + detailList[loopj].DocDetailID + "|" + detailList[loopj].MaterialID + "\"" + checkedAttr + "></td>");
                             builder1.Append("<td style=\"text-align:center;\"></td>");
                             builder1.Append("<td style=\"text-align:center;\"></td>");
                             this.thPricePerUnit.Style.Add("display", "none");
@@ -472,15 +468,15 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                     }
                     builder2.Append("<td style=\"text-align:center;\">" + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(loopj + 1) + "</td>");
                     builder2.Append("<td style=\"text-align:center;\"></td>");
-                    builder2.Append("<td style=\"text-align:left;\">" + _with3[loopj].MaterialCode + "</td>");
-                    builder2.Append(" <td style=\"text-align:left;\">" + System.Web.HttpUtility.HtmlEncode(_with3[loopj].SupplierMaterialCode) + "</td>");
-                    builder2.Append(" <td style=\"text-align:left;\">" + _with3[loopj].MaterialName + "</td>");
+                    builder2.Append("<td style=\"text-align:left;\">" + detailList[loopj].MaterialCode + "</td>");
+                    builder2.Append(" <td style=\"text-align:left;\">" + System.Web.HttpUtility.HtmlEncode(detailList[loopj].SupplierMaterialCode) + "</td>");
+                    builder2.Append(" <td style=\"text-align:left;\">" + detailList[loopj].MaterialName + "</td>");
                     switch (docSetting.UsePrice) {
                         case 1:
-                            builder2.Append("<td style=\"text-align:center;\">" + _with3[loopj].Amount.ToString(formatObject.MaterialQtyFormat, InvC) + "</td>");
-                            builder2.Append("<td style=\"text-align:right;\">" + _with3[loopj].ExtraValue1.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
-                            builder2.Append("<td style=\"text-align:left;\">" + _with3[loopj].UnitName + "</td>");
-                            switch (_with3[loopj].MaterialVATType) {
+                            builder2.Append("<td style=\"text-align:center;\">" + detailList[loopj].Amount.ToString(formatObject.MaterialQtyFormat, InvC) + "</td>");
+                            builder2.Append("<td style=\"text-align:right;\">" + detailList[loopj].ExtraValue1.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
+                            builder2.Append("<td style=\"text-align:left;\">" + detailList[loopj].UnitName + "</td>");
+                            switch (detailList[loopj].MaterialVATType) {
                                 case 0:
                                     builder2.Append("<td style=\"text-align:center;\">N</td>");
                                     break;
@@ -491,37 +487,36 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                                     builder2.Append("<td style=\"text-align:center;\">V</td>");
                                     break;
                             }
-                            builder2.Append("<td style=\"text-align:center;\">" + _with3[loopj].DeliveryCost.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
-                            builder2.Append("<td style=\"text-align:center;\">" + _with3[loopj].PricePerUnit.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
+                            builder2.Append("<td style=\"text-align:center;\">" + detailList[loopj].DeliveryCost.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
+                            builder2.Append("<td style=\"text-align:center;\">" + detailList[loopj].PricePerUnit.ToString(formatObject.CurrencyFormat, InvC) + "</td>");
                             checkedAttr = "";
                             if (cbshowdata == true) {
-                                DisplayTemplateDetailCheckBoxForEachBrand(dtSetting, dtb2, objDocData, loopj, dtb, ref builder2);
+                                DisplayTemplateDetailCheckBoxForEachBrand(dtSetting, brands, objDocData, loopj, brandLinks, ref builder2);
                             } else {
                                 if (dtSetting.Rows.Count > 0) {
                                     if ((Operators.ConditionalCompareObjectNotEqual(dtSetting.Rows[0]["ShowColumnBrand"], 0, false)) & (headHQOrBranch == 0)) {
-                                        var _with6 = dtb2;
                                         int looji = 0;
-                                        for (looji = 0; looji <= _with6.Rows.Count - 1; looji++) {
-                                            filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", _with6.Rows[looji]["id"]), " and materialid="), _with3[loopj].MaterialID), " and docdetailid="), _with3[loopj].DocDetailID));
-                                            DataRow[] drb3 = dtb.Select(filter);
+                                        for (looji = 0; looji <= brands.Rows.Count - 1; looji++) {
+                                            filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", brands.Rows[looji]["id"]), " and materialid="), detailList[loopj].MaterialID), " and docdetailid="), detailList[loopj].DocDetailID));
+                                            DataRow[] drb3 = brandLinks.Select(filter);
                                             if ((drb3.GetUpperBound(0) >= 0)) {
                                                 checkedAttr = "checked";
                                             } else {
                                                 checkedAttr = "";
                                             }
-                                            builder2.Append (Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td style=\"text-align:center;\"><span title=\"", _with6.Rows[looji]["brandcode"]), "\"><input type=\"checkbox\" id=\"chksc_"), _with6.Rows[looji]["brandcode"]), "\" type=\"checkbox\" class=\"chksc_"), _with6.Rows[looji]["brandcode"]), "\" name=\"chksc_"), _with6.Rows[looji]["brandcode"]), "\" value=\""), _with3[loopj].DocDetailID), "|"), _with3[loopj].MaterialID), "\" "), checkedAttr), "></span></td>"));
+                                            builder2.Append (Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td style=\"text-align:center;\"><span title=\"", brands.Rows[looji]["brandcode"]), "\"><input type=\"checkbox\" id=\"chksc_"), brands.Rows[looji]["brandcode"]), "\" type=\"checkbox\" class=\"chksc_"), brands.Rows[looji]["brandcode"]), "\" name=\"chksc_"), brands.Rows[looji]["brandcode"]), "\" value=\""), detailList[loopj].DocDetailID), "|"), detailList[loopj].MaterialID), "\" "), checkedAttr), "></span></td>"));
                                         }
                                     }
                                 }
                             }
-                            filter = "materialid=" + Convert.ToString(_with3[loopj].MaterialID) + " and docdetailid=" + Convert.ToString(_with3[loopj].DocDetailID);
-                            DataRow[] drch4 = dtb3.Select(filter);
+                            filter = "materialid=" + Convert.ToString(detailList[loopj].MaterialID) + " and docdetailid=" + Convert.ToString(detailList[loopj].DocDetailID);
+                            DataRow[] drch4 = hiddenMaterials.Select(filter);
                             if ((drch4.GetUpperBound(0) >= 0)) {
                                 checkedAttr = "checked";
                             } else {
                                 checkedAttr = "";
                             }
-                            builder2.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_has\" type=\"checkbox\" title=\"Hide\" class=\"chksc_has\" name=\"chksc_has\" value=\"" + _with3[loopj].DocDetailID + "|" + _with3[loopj].MaterialID + "\"" + checkedAttr + "></td>");
+                            builder2.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_has\" type=\"checkbox\" title=\"Hide\" class=\"chksc_has\" name=\"chksc_has\" value=\"" + detailList[loopj].DocDetailID + "|" + detailList[loopj].MaterialID + "\"" + checkedAttr + "></td>");
                             builder2.Append("<td style=\"text-align:center;\"></td>");
                             this.thDiscount.Style.Add("display", "none");
                             this.thTotal.Style.Add("display", "none");
@@ -534,37 +529,36 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                             this.trGrandTotal.Style.Add("display", "none");
                             break;
                         default:
-                            builder2.Append("<td style=\"text-align:center;\">" + _with3[loopj].Amount.ToString(formatObject.MaterialQtyFormat, InvC) + "</td>");
-                            builder2.Append("<td style=\"text-align:left;\">" + _with3[loopj].UnitName + "</td>");
+                            builder2.Append("<td style=\"text-align:center;\">" + detailList[loopj].Amount.ToString(formatObject.MaterialQtyFormat, InvC) + "</td>");
+                            builder2.Append("<td style=\"text-align:left;\">" + detailList[loopj].UnitName + "</td>");
                             checkedAttr = "";
                             if (cbshowdata == true) {
-                                DisplayTemplateDetailCheckBoxForEachBrand(dtSetting, dtb2, objDocData, loopj, dtb, ref builder2);
+                                DisplayTemplateDetailCheckBoxForEachBrand(dtSetting, brands, objDocData, loopj, brandLinks, ref builder2);
                             } else {
                                 if (dtSetting.Rows.Count > 0) {
                                     if ((Operators.ConditionalCompareObjectNotEqual(dtSetting.Rows[0]["ShowColumnBrand"], 0, false)) & (headHQOrBranch == 0)) {
-                                        var _with7 = dtb2;
                                         int loopj3 = 0;
-                                        for (loopj3 = 0; loopj3 <= _with7.Rows.Count - 1; loopj3++) {
-                                            filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", _with7.Rows[loopj3]["id"]), " and materialid="), _with3[loopj].MaterialID), " and docdetailid="), _with3[loopj].DocDetailID));
-                                            DataRow[] drb4 = dtb.Select(filter);
+                                        for (loopj3 = 0; loopj3 <= brands.Rows.Count - 1; loopj3++) {
+                                            filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", brands.Rows[loopj3]["id"]), " and materialid="), detailList[loopj].MaterialID), " and docdetailid="), detailList[loopj].DocDetailID));
+                                            DataRow[] drb4 = brandLinks.Select(filter);
                                             if ((drb4.GetUpperBound(0) >= 0)) {
                                                 checkedAttr = "checked";
                                             } else {
                                                 checkedAttr = "";
                                             }
-                                            builder2.Append (Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_", _with7.Rows[loopj3]["brandcode"]), "\" type=\"checkbox\" class=\"chksc_"), _with7.Rows[loopj3]["brandcode"]), "\" name=\"chksc_"), _with7.Rows[loopj3]["brandcode"]), "\" value=\""), _with3[loopj].DocDetailID), "|"), _with3[loopj].MaterialID), "\" "), checkedAttr), "></td>"));
+                                            builder2.Append (Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_", brands.Rows[loopj3]["brandcode"]), "\" type=\"checkbox\" class=\"chksc_"), brands.Rows[loopj3]["brandcode"]), "\" name=\"chksc_"), brands.Rows[loopj3]["brandcode"]), "\" value=\""), detailList[loopj].DocDetailID), "|"), detailList[loopj].MaterialID), "\" "), checkedAttr), "></td>"));
                                         }
                                     }
                                 }
                             }
-                            filter = "materialid=" + Convert.ToString(_with3[loopj].MaterialID) + " and docdetailid=" + Convert.ToString(_with3[loopj].DocDetailID);
-                            DataRow[] drch3 = dtb3.Select(filter);
+                            filter = "materialid=" + Convert.ToString(detailList[loopj].MaterialID) + " and docdetailid=" + Convert.ToString(detailList[loopj].DocDetailID);
+                            DataRow[] drch3 = hiddenMaterials.Select(filter);
                             if ((drch3.GetUpperBound(0) >= 0)) {
                                 checkedAttr = "checked";
                             } else {
                                 checkedAttr = "";
                             }
-                            builder2.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_has\" type=\"checkbox\" title=\"Hide\" class=\"chksc_has\" name=\"chksc_has\" value=\"" + _with3[loopj].DocDetailID + "|" + _with3[loopj].MaterialID + "\"" + checkedAttr + "></td>");
+                            builder2.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_has\" type=\"checkbox\" title=\"Hide\" class=\"chksc_has\" name=\"chksc_has\" value=\"" + detailList[loopj].DocDetailID + "|" + detailList[loopj].MaterialID + "\"" + checkedAttr + "></td>");
                             builder2.Append("<td style=\"text-align:center;\"></td>");
                             builder2.Append("<td style=\"text-align:center;\"></td>");
                             this.thPricePerUnit.Style.Add("display", "none");
@@ -721,12 +715,11 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                 this.lbPriceIncludeDelivery.Text = PricePerUnitIncludeDelivery.ToString(formatObject.CurrencyFormat, InvC);
                 if (headHQOrBranch == 0 && actionBy == FocusControl.Initail) {
                     BrandCode = "";
-                    var _with8 = dtb2;
                     int loopj = 0;
-                    for (loopj = 0; loopj <= _with8.Rows.Count - 1; loopj++) {
-                        int BrandID = Convert.ToInt32(_with8.Rows[loopj]["id"]);
-                        filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", _with8.Rows[loopj]["id"]), " and materialid="), collMaterialByID[0].MaterialID), " and docdetailid="), rowInEditMode));
-                        DataRow[] drsRead = dtb.Select(filter);
+                    for (loopj = 0; loopj <= brands.Rows.Count - 1; loopj++) {
+                        int BrandID = Convert.ToInt32(brands.Rows[loopj]["id"]);
+                        filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", brands.Rows[loopj]["id"]), " and materialid="), collMaterialByID[0].MaterialID), " and docdetailid="), rowInEditMode));
+                        DataRow[] drsRead = brandLinks.Select(filter);
                         if ((drsRead.GetUpperBound(0) >= 0)) {
                             switch (loopj) {
                                 case 0:
@@ -758,7 +751,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                     }
                     // check has brand
                     filter = "materialid=" + Convert.ToString(collMaterialByID[0].MaterialID) + " and docdetailid=" + Convert.ToString(rowInEditMode);
-                    DataRow[] drs = dtb3.Select(filter);
+                    DataRow[] drs = hiddenMaterials.Select(filter);
                     if ((drs.GetUpperBound(0) >= 0)) {
                         this.chkHAS.Checked = true;
                     }
