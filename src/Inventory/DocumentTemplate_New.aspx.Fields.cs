@@ -173,180 +173,35 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
     private UtilityFunction xUtilsFunc = new UtilityFunction();
     private FormatClass formatObject = new FormatClass();
     private Decimal Zero = 0;
-
-
-    #region POSInventoryPOROModule.DocumentTemplate_Data docData = new POSInventoryPOROModule.DocumentTemplate_Data();
-
     POSInventoryPOROModule.DocumentTemplate_Data docData;
-
-    #endregion
-
-    #region POSInventoryPOROModuleWS.POSInventoryPORO objInv = new POSInventoryPOROModuleWS.POSInventoryPORO();
-
     POSInventoryPOROModule.POSInventoryPOROModule objInv;
-
-    #endregion
-
-    #region System.Globalization.CultureInfo InvC = new System.Globalization.CultureInfo("en-US");
-
     System.Globalization.CultureInfo InvC;
-
-    #endregion
-    #region private  int InvId = 1;
-
     private int InvId = 1;
-
-    #endregion
-
-    #region private int toInvID = 0;
-
     private int toInvID = 0;
-
-    #endregion
-
-    #region private int langID = 1;
-
     private int langID = 1;
-
-    #endregion
-
-    #region private int staffID = 2;
-
     private int staffID = 2;
-
-    #endregion
-
-    #region private int staffRoleID = 2;
-
     private int staffRoleID = 2;
-
-    #endregion
-
-    #region private int startYearInCombo;
-
     private int startYearInCombo;
-
-    #endregion
-
-    #region private int endYearInCombo;
-
     private int endYearInCombo;
-
-    #endregion
-
-    #region private List<Language_Data> ListLangData=new List<Language_Data>();
-
     private List<Language_Data> ListLangData = new List<Language_Data>();
-
-    #endregion
-
-    #region private string pms_url = "";
-
     private string pms_url = "";
-
-    #endregion
-
-    #region private string msgSave = "";
-
     private string msgSave = "";
-
-    #endregion
-
-    #region private string msgApprove = "";
-
     private string msgApprove = "";
-
-    #endregion
-
-    #region private string msgCancel = "";
-
     private string msgCancel = "";
-
-    #endregion
-
-    #region private string msgDelete = "";
-
     private string msgDelete = "";
-
-    #endregion
-
-    #region private int DocumentTypeID = 1;
-
     private int DocumentTypeID = 1;
-
-    #endregion
-
-    #region private int headHQOrBranch=0;
-
     private int headHQOrBranch = 0;
-
-    #endregion
-
-    #region private bool checkConHQ=true;
-
     private bool checkConHQ = true;
-
-    #endregion
-
-    #region private CDBUtil objDBHQ = new CDBUtil();
-
     private CDBUtil objDBHQ = new CDBUtil(); //For Check Connection To HQ
-
-    #endregion
-
-    #region private MySqlConnection objCnnHQ = new MySqlConnection();
-
     private MySqlConnection objCnnHQ = new MySqlConnection();
-
-    #endregion
-
-    #region private string IPServer = "";
-
     private string IPServer = "";
-
-    #endregion
-
-    #region private string DBName = "";
-
     private string DBName = "";
-
-    #endregion
-
-    #region private string msgCheckHQ = "";
-
     private string msgCheckHQ = "";
-
-    #endregion
-
-    #region private int onlineMode = 1; //Default
-
     private int onlineMode = 1; //Default
-
-    #endregion
-
-    #region private string txtRow1; //For Print
-
     private string txtRow1;
-
-    #endregion
-
-    #region private string txtRow2; //For Print
-
     private string txtRow2;
-
-    #endregion
-
-    #region private string txtRow3; //For Print
-
     private string txtRow3;
-
-    #endregion
-
-    #region private int maxBrandColumn = 8;
-
     private int maxBrandColumn = 8;
-
-    #endregion
 
     public Inventory_DocumentTemplate_New()
     {
