@@ -139,14 +139,14 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                 sql += " AND templateshopid=" + docData.TemplateShopID.ToString();
                 objDB.sqlExecute(sql, objCnn);
 
-                //----- m2.5 :: Save current checked for HQ.
+                //----- Save current checked for HQ.
                 // First time at HQ(default allow brand to edit t/p/v)
                 if (headHQOrBranch == 0)
                 {
                     saveMaterialForBrand(docData.TemplateID, docData.TemplateShopID);
                 }
 
-                //----- m2.5 :: Save not show material to documenttemplatehidematerial for brand.
+                //----- Save not show material to documenttemplatehidematerial for brand.
                 //----- Save current checked for both(HQ&BRANCH)
                 saveHideMaterialForBranch(docData.TemplateID, docData.TemplateShopID);
               

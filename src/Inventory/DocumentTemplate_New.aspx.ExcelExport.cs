@@ -68,12 +68,12 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page, System
 
                 // write into file
                 StreamWriter sw = new StreamWriter(strReportFolderPath + "\\" + docFileName + ".xls");
-                sw.Write(strStream.ToString());
+                sw.Write(strStream);
                 sw.Close();
 
 
                 this.Page.Response.Clear();
-                bool success = CLRUtility.Utilitys.ResponseDownloadFile(
+                CLRUtility.Utilitys.ResponseDownloadFile(
                 this.Page.Request,
                 this.Page.Response,
                 docFileName + ".xls",

@@ -21,8 +21,6 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
         String template;
         int i;
         int j;
-        String worksheet;
-        String sheets = "";
         StringBuilder sb;
 
         string sql = "";
@@ -81,7 +79,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
 
             sb.Append("</Row>");
 
-            for (i = 0; i < objData.TemplateDetailList.Count - 0; i++)
+            for (i = 0; i < objData.TemplateDetailList.Count; i++)
             {
                 sb.Append("\r\n<Row>");
 
@@ -146,18 +144,12 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
         }
 
         template = getWorkbookTemplate();
-        worksheet = string.Format(template, sb.ToString());
-
-        sheets = worksheet;
-
-        return sheets;
+        return string.Format(template, sb.ToString());
 
     }
 
     private String getWorkbookTemplate()
     {
-        String worksheetXml;
-
         StringBuilder sb = new StringBuilder(818);
         sb.AppendFormat("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>{0}",
                  Environment.NewLine);
@@ -194,7 +186,6 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                     Environment.NewLine);
         sb.AppendFormat(" </Styles>{0}", Environment.NewLine);
         sb.Append("{0}</Workbook>");
-        worksheetXml = sb.ToString();
-        return worksheetXml;
+        return sb.ToString();
     }
 }

@@ -212,12 +212,12 @@ public partial class Inventory_DocumentTemplate_New
 	/// Get Unit Name list
 	/// </summary>
 	/// <param name="docData">Doccument Information.</param>
-	/// <param name="actionby">Search by type.</param>
+	/// <param name="actionBy">Search by type.</param>
 	/// <param name="editDocDetailID">The edit doc detail ID.</param>
 	/// <param name="materialID">MaterialID</param>
 	/// <param name="selUnitID">UnitID</param>
 	/// <param name="ShopID">Shop identifier.</param>
-    public void UnitName(DocumentTemplate_Data docData, FocusControl actionby, int editDocDetailID, int materialID, int selUnitID, int ShopID)
+    public void UnitName(DocumentTemplate_Data docData, FocusControl actionBy, int editDocDetailID, int materialID, int selUnitID, int ShopID)
     {
         List<MaterialUnitForDocDetail_Data> UnitOption = new List<MaterialUnitForDocDetail_Data>();
         string resultText = "";
@@ -263,7 +263,6 @@ public partial class Inventory_DocumentTemplate_New
             ddlUnit.SelectedValue = Convert.ToString(largeUnitID);
             txtPricePerUnit.Text = DefaultPrice.ToString(formatObject.CurrencyFormat, InvC);
         }
-        FocusControl actionBy = actionby;
         if (actionBy == FocusControl.Unit && DefaultPrice > 0M)
         {
             txtPricePerUnit.Text = DefaultPrice.ToString(formatObject.CurrencyFormat, InvC);

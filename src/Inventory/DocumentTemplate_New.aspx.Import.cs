@@ -19,7 +19,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
 {
-    //Method
     public bool SetListOFString(DataTable dtData, ref List<string[]> arrListString)
     {
         string[] strArr = { "", "", "", "", ""};
@@ -32,7 +31,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                 {
                     if (!Information.IsDBNull(dtData.Rows[i]["SupplierMaterialCode"]) & !Information.IsDBNull(dtData.Rows[i]["Price(Include Delivery Cost)"]))
                     {
-                        strArr = (string[])Utils.CopyArray((Array)strArr, new string[] { "", "", "", "", "" });
+                        strArr = (string[])Utils.CopyArray(strArr, new string[] { "", "", "", "", "" });
 
                         strArr[0] = Conversions.ToString(dtData.Rows[i]["SupplierMaterialCode"]); //SupplierMaterialCode
                         decimal DeliveryCost = 0;
@@ -105,7 +104,6 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
 
     }
     
-    //Process
     protected void btnUpload_ServerClick(object sender, EventArgs e)
     {
         if (Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(ddlDocumentType.SelectedValue) == 1 && Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(ddlVendorGroup.SelectedValue) == 0 | Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(ddlVendor.SelectedValue) == 0)
@@ -311,15 +309,15 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
     protected void btnSearchVendor_Click(object sender, EventArgs e)
     {
         int Action=0;
-        string TargetFieldName = "";
+        string strScript = "";
 
         if (Request.QueryString["Action"] != null)
             Action = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Request.QueryString["Action"]);
         else
           Action = 1;
 
-        TargetFieldName = "window.open('SearchVendors.aspx?Action=" + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Action) + "&RequestFormID=DocumentTemplate_New&DocumentID=" + HttpUtility.JavaScriptStringEncode(hdfDocumentID.Value) + "&DocumentShopID=" + HttpUtility.JavaScriptStringEncode(hdfDocumentShopID.Value) + this.pms_url + "', '', 'width=800,height=600,toolbar=0,location=0,directories=0,status=0,menuBar=0,scrollBars=1,resizable=1' ); newWindow.focus()";
-        this.Page.ClientScript.RegisterStartupScript(this.GetType(), "KEY", TargetFieldName, true);
+        strScript = "window.open('SearchVendors.aspx?Action=" + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Action) + "&RequestFormID=DocumentTemplate_New&DocumentID=" + HttpUtility.JavaScriptStringEncode(hdfDocumentID.Value) + "&DocumentShopID=" + HttpUtility.JavaScriptStringEncode(hdfDocumentShopID.Value) + this.pms_url + "', '', 'width=800,height=600,toolbar=0,location=0,directories=0,status=0,menuBar=0,scrollBars=1,resizable=1' ); newWindow.focus()";
+        this.Page.ClientScript.RegisterStartupScript(this.GetType(), "KEY", strScript, true);
     }
 
     protected void btnExportTemplateToBrand_ServerClick(object sender, EventArgs e)

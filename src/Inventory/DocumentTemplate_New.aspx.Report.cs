@@ -37,8 +37,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
         if (objDocData.TemplateStatus == -1) {
             lbDocumentStatus.Text = "-";
         } else {
-            List<ClsWebInventory.ListItem_Data> doc_status_list = default(List<ClsWebInventory.ListItem_Data>);
-            doc_status_list = ClsWebInventory.Documents.Status(langID);
+            List<ClsWebInventory.ListItem_Data> doc_status_list = ClsWebInventory.Documents.Status(langID);
             if (doc_status_list.Count > 0) {
                 int loopj = 0;
                 for (loopj = 0; loopj <= doc_status_list.Count - 1; loopj++) {
