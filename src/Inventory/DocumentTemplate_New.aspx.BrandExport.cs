@@ -5,7 +5,6 @@ using System.Text;
 using POSMySQL;
 using POSMySQL.POSControl;
 using CLRUtility;
-using System.Runtime.CompilerServices;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -72,7 +71,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
 
                     if (syncForCancelTemplate == false)
                     {
-                        sql = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("SELECT dd.TemplateID,dd.TemplateShopID,dd.TemplateDetailID,dd.TemplateDetailOrdering,dd.ProductID,dd.SupplierMaterialCode,dd.ProductAmount,dd.ProductDiscount,dd.ProductTax,dd.ProductPricePerUnit,dd.MarkUp,dd.PricePerUnitBeforeMark,dd.ProductTaxType,dd.ProductDiscountAmount,dd.UnitID,dd.UnitName,dd.UnitSmallID,dd.UnitSmallAmount,dd.ProductNetPrice,dd.DeliveryCost,dd.DeliveryCost2,dd.ExtraValue1,dd.ExtraValue2,dd.ExtraValue3,dd.ExtraValue4,dd.ExtraValue5,dd.ExtraText1,dd.ExtraText2,dd.ExtraText3,dd.ExtraText4,dd.ExtraText5 FROM documenttemplate d INNER JOIN documenttemplatedetail dd ON d.TemplateID=dd.TemplateID AND d.TemplateShopID=dd.TemplateShopID INNER JOIN documenttemplatebrandlink bl ON dd.TemplateID=bl.TemplateID AND dd.TemplateShopID=bl.TemplateShopID  AND dd.TemplateDetailID=bl.DocDetailID AND dd.ProductID=bl.MaterialID WHERE d.TemplateID =" + Conversions.ToString(templateID), " And d.TemplateShopID = "), Conversions.ToString(templateShopID)), " And bl.brandid=  "), brandDT.Rows[i]["id"]));
+                        sql = "SELECT dd.TemplateID,dd.TemplateShopID,dd.TemplateDetailID,dd.TemplateDetailOrdering,dd.ProductID,dd.SupplierMaterialCode,dd.ProductAmount,dd.ProductDiscount,dd.ProductTax,dd.ProductPricePerUnit,dd.MarkUp,dd.PricePerUnitBeforeMark,dd.ProductTaxType,dd.ProductDiscountAmount,dd.UnitID,dd.UnitName,dd.UnitSmallID,dd.UnitSmallAmount,dd.ProductNetPrice,dd.DeliveryCost,dd.DeliveryCost2,dd.ExtraValue1,dd.ExtraValue2,dd.ExtraValue3,dd.ExtraValue4,dd.ExtraValue5,dd.ExtraText1,dd.ExtraText2,dd.ExtraText3,dd.ExtraText4,dd.ExtraText5 FROM documenttemplate d INNER JOIN documenttemplatedetail dd ON d.TemplateID=dd.TemplateID AND d.TemplateShopID=dd.TemplateShopID INNER JOIN documenttemplatebrandlink bl ON dd.TemplateID=bl.TemplateID AND dd.TemplateShopID=bl.TemplateShopID  AND dd.TemplateDetailID=bl.DocDetailID AND dd.ProductID=bl.MaterialID WHERE d.TemplateID =" + Conversions.ToString(templateID) + " And d.TemplateShopID = " + Conversions.ToString(templateShopID) + " And bl.brandid=  " + brandDT.Rows[i]["id"];
                         DTD = objDB.List(sql, objCnn);
                     }
                     else
@@ -101,15 +100,15 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                         sb.Append("INSERT INTO documenttemplate(TemplateID,TemplateShopID,TemplateCode,TemplateName,TemplateNote,DocumentTypeID,DocumentFormID,");
                         sb.Append("TemplateStatus,FromDate,ToDate,VendorID,DefaultTaxType,InsertStaffID,InsertDate,UpdateStaffID,UpdateDate,");
                         sb.Append("DeleteStaffID,DeleteDate,CurrentAccessStaff,LockEditAmount,LockEditPrice,LockEditVATType,LockAddNewDocDetail)");
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject("VALUES(", DTT.Rows[0]["TemplateID"]), ""));
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["TemplateShopID"]), ""));
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTT.Rows[0]["TemplateCode"])), "'"));
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTT.Rows[0]["TemplateName"])), "'"));
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTT.Rows[0]["TemplateNote"])), "'"));
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["DocumentTypeID"]), ""));
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["DocumentFormID"]), ""));
+                        sb.Append("VALUES(" + DTT.Rows[0]["TemplateID"]);
+                        sb.Append("," + DTT.Rows[0]["TemplateShopID"]);
+                        sb.Append(",'" + EscapeSqlText(DTT.Rows[0]["TemplateCode"]) + "'");
+                        sb.Append(",'" + EscapeSqlText(DTT.Rows[0]["TemplateName"]) + "'");
+                        sb.Append(",'" + EscapeSqlText(DTT.Rows[0]["TemplateNote"]) + "'");
+                        sb.Append("," + DTT.Rows[0]["DocumentTypeID"]);
+                        sb.Append("," + DTT.Rows[0]["DocumentFormID"]);
                         sb.Append("," + Conversions.ToString(templateStatus) + "");
-                        if (!Information.IsDBNull(RuntimeHelpers.GetObjectValue(DTT.Rows[0]["FromDate"])))
+                        if (!Information.IsDBNull(DTT.Rows[0]["FromDate"]))
                         {
                             sb.Append("," + Utilitys.FormatDate(Conversions.ToDate(DTT.Rows[0]["FromDate"])) + "");
                         }
@@ -117,7 +116,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                         {
                             sb.Append(",NULL");
                         }
-                        if (!Information.IsDBNull(RuntimeHelpers.GetObjectValue(DTT.Rows[0]["ToDate"])))
+                        if (!Information.IsDBNull(DTT.Rows[0]["ToDate"]))
                         {
                             sb.Append("," + Utilitys.FormatDate(Conversions.ToDate(DTT.Rows[0]["ToDate"])) + "");
                         }
@@ -125,10 +124,10 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                         {
                             sb.Append(",NULL");
                         }
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["VendorID"]), ""));
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["DefaultTaxType"]), ""));
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["InsertStaffID"]), ""));
-                        if (!Information.IsDBNull(RuntimeHelpers.GetObjectValue(DTT.Rows[0]["InsertDate"])))
+                        sb.Append("," + DTT.Rows[0]["VendorID"]);
+                        sb.Append("," + DTT.Rows[0]["DefaultTaxType"]);
+                        sb.Append("," + DTT.Rows[0]["InsertStaffID"]);
+                        if (!Information.IsDBNull(DTT.Rows[0]["InsertDate"]))
                         {
                             sb.Append("," + Utilitys.FormatDateTimeForMySQL(Conversions.ToDate(DTT.Rows[0]["InsertDate"])) + "");
                         }
@@ -136,8 +135,8 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                         {
                             sb.Append(",NULL");
                         }
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["UpdateStaffID"]), ""));
-                        if (!Information.IsDBNull(RuntimeHelpers.GetObjectValue(DTT.Rows[0]["UpdateDate"])))
+                        sb.Append("," + DTT.Rows[0]["UpdateStaffID"]);
+                        if (!Information.IsDBNull(DTT.Rows[0]["UpdateDate"]))
                         {
                             sb.Append("," + Utilitys.FormatDateTimeForMySQL(Conversions.ToDate(DTT.Rows[0]["UpdateDate"])) + "");
                         }
@@ -145,8 +144,8 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                         {
                             sb.Append(",NULL");
                         }
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["DeleteStaffID"]), ""));
-                        if (!Information.IsDBNull(RuntimeHelpers.GetObjectValue(DTT.Rows[0]["DeleteDate"])))
+                        sb.Append("," + DTT.Rows[0]["DeleteStaffID"]);
+                        if (!Information.IsDBNull(DTT.Rows[0]["DeleteDate"]))
                         {
                             sb.Append("," + Utilitys.FormatDateTimeForMySQL(Conversions.ToDate(DTT.Rows[0]["DeleteDate"])) + "");
                         }
@@ -154,11 +153,11 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                         {
                             sb.Append(",NULL");
                         }
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["CurrentAccessStaff"]), ""));
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["LockEditAmount"]), ""));
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["LockEditPrice"]), ""));
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["LockEditVATType"]), ""));
-                        sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTT.Rows[0]["LockAddNewDocDetail"]), ");"), "\r\n"));
+                        sb.Append("," + DTT.Rows[0]["CurrentAccessStaff"]);
+                        sb.Append("," + DTT.Rows[0]["LockEditAmount"]);
+                        sb.Append("," + DTT.Rows[0]["LockEditPrice"]);
+                        sb.Append("," + DTT.Rows[0]["LockEditVATType"]);
+                        sb.Append("," + DTT.Rows[0]["LockAddNewDocDetail"] + ");\r\n");
 
                         if (DTD.Rows.Count > 0)
                         {
@@ -170,71 +169,71 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                             {
                                 if (j == 0)
                                 {
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject("(", DTD.Rows[j]["TemplateID"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["TemplateShopID"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["TemplateDetailID"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["TemplateDetailOrdering"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductID"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["SupplierMaterialCode"])), "'"));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductAmount"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductDiscount"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductTax"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductPricePerUnit"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["MarkUp"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["PricePerUnitBeforeMark"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductTaxType"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductDiscountAmount"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["UnitID"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["UnitName"])), "'"));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["UnitSmallID"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["UnitSmallAmount"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductNetPrice"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["DeliveryCost"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["DeliveryCost2"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ExtraValue1"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ExtraValue2"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ExtraValue3"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ExtraValue4"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ExtraValue5"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["ExtraText1"])), "'"));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["ExtraText2"])), "'"));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["ExtraText3"])), "'"));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["ExtraText4"])), "'"));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["ExtraText5"])), "')"), "\r\n"));
+                                    sb.Append("(" + DTD.Rows[j]["TemplateID"]);
+                                    sb.Append("," + DTD.Rows[j]["TemplateShopID"]);
+                                    sb.Append("," + DTD.Rows[j]["TemplateDetailID"]);
+                                    sb.Append("," + DTD.Rows[j]["TemplateDetailOrdering"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductID"]);
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["SupplierMaterialCode"]) + "'");
+                                    sb.Append("," + DTD.Rows[j]["ProductAmount"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductDiscount"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductTax"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductPricePerUnit"]);
+                                    sb.Append("," + DTD.Rows[j]["MarkUp"]);
+                                    sb.Append("," + DTD.Rows[j]["PricePerUnitBeforeMark"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductTaxType"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductDiscountAmount"]);
+                                    sb.Append("," + DTD.Rows[j]["UnitID"]);
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["UnitName"]) + "'");
+                                    sb.Append("," + DTD.Rows[j]["UnitSmallID"]);
+                                    sb.Append("," + DTD.Rows[j]["UnitSmallAmount"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductNetPrice"]);
+                                    sb.Append("," + DTD.Rows[j]["DeliveryCost"]);
+                                    sb.Append("," + DTD.Rows[j]["DeliveryCost2"]);
+                                    sb.Append("," + DTD.Rows[j]["ExtraValue1"]);
+                                    sb.Append("," + DTD.Rows[j]["ExtraValue2"]);
+                                    sb.Append("," + DTD.Rows[j]["ExtraValue3"]);
+                                    sb.Append("," + DTD.Rows[j]["ExtraValue4"]);
+                                    sb.Append("," + DTD.Rows[j]["ExtraValue5"]);
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["ExtraText1"]) + "'");
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["ExtraText2"]) + "'");
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["ExtraText3"]) + "'");
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["ExtraText4"]) + "'");
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["ExtraText5"]) + "')\r\n");
                                 }
                                 else
                                 {
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",(", DTD.Rows[j]["TemplateID"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["TemplateShopID"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["TemplateDetailID"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["TemplateDetailOrdering"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductID"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["SupplierMaterialCode"])), "'"));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductAmount"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductDiscount"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductTax"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductPricePerUnit"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["MarkUp"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["PricePerUnitBeforeMark"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductTaxType"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductDiscountAmount"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["UnitID"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["UnitName"])), "'"));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["UnitSmallID"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["UnitSmallAmount"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ProductNetPrice"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["DeliveryCost"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["DeliveryCost2"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ExtraValue1"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ExtraValue2"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ExtraValue3"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ExtraValue4"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",", DTD.Rows[j]["ExtraValue5"]), ""));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["ExtraText1"])), "'"));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["ExtraText2"])), "'"));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["ExtraText3"])), "'"));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["ExtraText4"])), "'"));
-                                    sb.Append(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(",'", EscapeSqlText(DTD.Rows[j]["ExtraText5"])), "')"), "\r\n"));
+                                    sb.Append(",(" + DTD.Rows[j]["TemplateID"]);
+                                    sb.Append("," + DTD.Rows[j]["TemplateShopID"]);
+                                    sb.Append("," + DTD.Rows[j]["TemplateDetailID"]);
+                                    sb.Append("," + DTD.Rows[j]["TemplateDetailOrdering"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductID"]);
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["SupplierMaterialCode"]) + "'");
+                                    sb.Append("," + DTD.Rows[j]["ProductAmount"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductDiscount"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductTax"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductPricePerUnit"]);
+                                    sb.Append("," + DTD.Rows[j]["MarkUp"]);
+                                    sb.Append("," + DTD.Rows[j]["PricePerUnitBeforeMark"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductTaxType"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductDiscountAmount"]);
+                                    sb.Append("," + DTD.Rows[j]["UnitID"]);
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["UnitName"]) + "'");
+                                    sb.Append("," + DTD.Rows[j]["UnitSmallID"]);
+                                    sb.Append("," + DTD.Rows[j]["UnitSmallAmount"]);
+                                    sb.Append("," + DTD.Rows[j]["ProductNetPrice"]);
+                                    sb.Append("," + DTD.Rows[j]["DeliveryCost"]);
+                                    sb.Append("," + DTD.Rows[j]["DeliveryCost2"]);
+                                    sb.Append("," + DTD.Rows[j]["ExtraValue1"]);
+                                    sb.Append("," + DTD.Rows[j]["ExtraValue2"]);
+                                    sb.Append("," + DTD.Rows[j]["ExtraValue3"]);
+                                    sb.Append("," + DTD.Rows[j]["ExtraValue4"]);
+                                    sb.Append("," + DTD.Rows[j]["ExtraValue5"]);
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["ExtraText1"]) + "'");
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["ExtraText2"]) + "'");
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["ExtraText3"]) + "'");
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["ExtraText4"]) + "'");
+                                    sb.Append(",'" + EscapeSqlText(DTD.Rows[j]["ExtraText5"]) + "')\r\n");
                                 }
                             }
                         }
