@@ -51,31 +51,14 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
             sb.Append("<Cell><Data ss:Type=\"String\">ค่าขนส่ง</Data></Cell>");
             sb.Append("<Cell><Data ss:Type=\"String\">ราคา/หน่วย</Data></Cell>");
 
-            string brand_name = "";
-
-            brand_name = lblBrand1.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
-
-            brand_name = lblBrand2.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
-
-            brand_name = lblBrand3.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
-
-            brand_name = lblBrand4.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
-
-            brand_name = lblBrand5.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
-
-            brand_name = lblBrand6.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
-
-            brand_name = lblBrand7.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
-
-            brand_name = lblBrand8.Text;
-            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(brand_name) + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(lblBrand1.Text) + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(lblBrand2.Text) + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(lblBrand3.Text) + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(lblBrand4.Text) + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(lblBrand5.Text) + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(lblBrand6.Text) + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(lblBrand7.Text) + "</Data></Cell>");
+            sb.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(lblBrand8.Text) + "</Data></Cell>");
 
             sb.Append("</Row>");
 

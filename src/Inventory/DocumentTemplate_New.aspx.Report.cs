@@ -371,14 +371,14 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                                     if ((Operators.ConditionalCompareObjectNotEqual(dtSetting.Rows[0]["ShowColumnBrand"], 0, false)) & headHQOrBranch == 0) {
                                         int loopj1 = 0;
                                         for (loopj1 = 0; loopj1 <= brands.Rows.Count - 1; loopj1++) {
-                                            filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", brands.Rows[loopj1]["id"]), " and materialid="), detailList[loopj].MaterialID), " and docdetailid="), detailList[loopj].DocDetailID));
+                                            filter = "brandid=" + brands.Rows[loopj1]["id"] + " and materialid=" + detailList[loopj].MaterialID + " and docdetailid=" + detailList[loopj].DocDetailID;
                                             DataRow[] drb = brandLinks.Select(filter);
                                             if ((drb.GetUpperBound(0) >= 0)) {
                                                 checkedAttr = "checked";
                                             } else {
                                                 checkedAttr = "";
                                             }
-                                            builder1.Append (Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td style=\"text-align:center;\"><span title=\"", brands.Rows[loopj1]["brandcode"]), "\">"), "<input title=\"Text To Shop Data\" type=\"checkbox\" id=\"chksc_"), brands.Rows[loopj1]["brandcode"]), "\" type=\"checkbox\" class=\"chksc_"), brands.Rows[loopj1]["brandcode"]), "\" name=\"chksc_"), brands.Rows[loopj1]["brandcode"]), "\" value=\""), detailList[loopj].DocDetailID), "|"), detailList[loopj].MaterialID), "\" "), checkedAttr), "></span></td>"));
+                                            builder1.Append("<td style=\"text-align:center;\"><span title=\"" + brands.Rows[loopj1]["brandcode"] + "\"><input title=\"Text To Shop Data\" type=\"checkbox\" id=\"chksc_" + brands.Rows[loopj1]["brandcode"] + "\" type=\"checkbox\" class=\"chksc_" + brands.Rows[loopj1]["brandcode"] + "\" name=\"chksc_" + brands.Rows[loopj1]["brandcode"] + "\" value=\"" + detailList[loopj].DocDetailID + "|" + detailList[loopj].MaterialID + "\" " + checkedAttr + "></span></td>");
                                         }
                                     }
                                 }
@@ -413,14 +413,14 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                                     if ((Operators.ConditionalCompareObjectNotEqual(dtSetting.Rows[0]["ShowColumnBrand"], 0, false)) & (headHQOrBranch == 0)) {
                                         int loopj2 = 0;
                                         for (loopj2 = 0; loopj2 <= brands.Rows.Count - 1; loopj2++) {
-                                            filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", brands.Rows[loopj2]["id"]), " and materialid="), detailList[loopj].MaterialID), " and docdetailid="), detailList[loopj].DocDetailID));
+                                            filter = "brandid=" + brands.Rows[loopj2]["id"] + " and materialid=" + detailList[loopj].MaterialID + " and docdetailid=" + detailList[loopj].DocDetailID;
                                             DataRow[] drb2 = brandLinks.Select(filter);
                                             if ((drb2.GetUpperBound(0) >= 0)) {
                                                 checkedAttr = "checked";
                                             } else {
                                                 checkedAttr = "";
                                             }
-                                            builder1.Append (Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td style=\"text-align:center;\"><span title=\"", brands.Rows[loopj2]["brandcode"]), "\"><input type=\"checkbox\" id=\"chksc_"), brands.Rows[loopj2]["brandcode"]), "\" type=\"checkbox\" class=\"chksc_"), brands.Rows[loopj2]["brandcode"]), "\" name=\"chksc_"), brands.Rows[loopj2]["brandcode"]), "\" value=\""), detailList[loopj].DocDetailID), "|"), detailList[loopj].MaterialID), "\" "), checkedAttr), "></span></td>"));
+                                            builder1.Append("<td style=\"text-align:center;\"><span title=\"" + brands.Rows[loopj2]["brandcode"] + "\"><input type=\"checkbox\" id=\"chksc_" + brands.Rows[loopj2]["brandcode"] + "\" type=\"checkbox\" class=\"chksc_" + brands.Rows[loopj2]["brandcode"] + "\" name=\"chksc_" + brands.Rows[loopj2]["brandcode"] + "\" value=\"" + detailList[loopj].DocDetailID + "|" + detailList[loopj].MaterialID + "\" " + checkedAttr + "></span></td>");
                                         }
                                     }
                                 }
@@ -496,14 +496,14 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                                     if ((Operators.ConditionalCompareObjectNotEqual(dtSetting.Rows[0]["ShowColumnBrand"], 0, false)) & (headHQOrBranch == 0)) {
                                         int looji = 0;
                                         for (looji = 0; looji <= brands.Rows.Count - 1; looji++) {
-                                            filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", brands.Rows[looji]["id"]), " and materialid="), detailList[loopj].MaterialID), " and docdetailid="), detailList[loopj].DocDetailID));
+                                            filter = "brandid=" + brands.Rows[looji]["id"] + " and materialid=" + detailList[loopj].MaterialID + " and docdetailid=" + detailList[loopj].DocDetailID;
                                             DataRow[] drb3 = brandLinks.Select(filter);
                                             if ((drb3.GetUpperBound(0) >= 0)) {
                                                 checkedAttr = "checked";
                                             } else {
                                                 checkedAttr = "";
                                             }
-                                            builder2.Append (Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td style=\"text-align:center;\"><span title=\"", brands.Rows[looji]["brandcode"]), "\"><input type=\"checkbox\" id=\"chksc_"), brands.Rows[looji]["brandcode"]), "\" type=\"checkbox\" class=\"chksc_"), brands.Rows[looji]["brandcode"]), "\" name=\"chksc_"), brands.Rows[looji]["brandcode"]), "\" value=\""), detailList[loopj].DocDetailID), "|"), detailList[loopj].MaterialID), "\" "), checkedAttr), "></span></td>"));
+                                            builder2.Append("<td style=\"text-align:center;\"><span title=\"" + brands.Rows[looji]["brandcode"] + "\"><input type=\"checkbox\" id=\"chksc_" + brands.Rows[looji]["brandcode"] + "\" type=\"checkbox\" class=\"chksc_" + brands.Rows[looji]["brandcode"] + "\" name=\"chksc_" + brands.Rows[looji]["brandcode"] + "\" value=\"" + detailList[loopj].DocDetailID + "|" + detailList[loopj].MaterialID + "\" " + checkedAttr + "></span></td>");
                                         }
                                     }
                                 }
@@ -538,14 +538,14 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                                     if ((Operators.ConditionalCompareObjectNotEqual(dtSetting.Rows[0]["ShowColumnBrand"], 0, false)) & (headHQOrBranch == 0)) {
                                         int loopj3 = 0;
                                         for (loopj3 = 0; loopj3 <= brands.Rows.Count - 1; loopj3++) {
-                                            filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", brands.Rows[loopj3]["id"]), " and materialid="), detailList[loopj].MaterialID), " and docdetailid="), detailList[loopj].DocDetailID));
+                                            filter = "brandid=" + brands.Rows[loopj3]["id"] + " and materialid=" + detailList[loopj].MaterialID + " and docdetailid=" + detailList[loopj].DocDetailID;
                                             DataRow[] drb4 = brandLinks.Select(filter);
                                             if ((drb4.GetUpperBound(0) >= 0)) {
                                                 checkedAttr = "checked";
                                             } else {
                                                 checkedAttr = "";
                                             }
-                                            builder2.Append (Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_", brands.Rows[loopj3]["brandcode"]), "\" type=\"checkbox\" class=\"chksc_"), brands.Rows[loopj3]["brandcode"]), "\" name=\"chksc_"), brands.Rows[loopj3]["brandcode"]), "\" value=\""), detailList[loopj].DocDetailID), "|"), detailList[loopj].MaterialID), "\" "), checkedAttr), "></td>"));
+                                            builder2.Append("<td style=\"text-align:center;\"><input type=\"checkbox\" id=\"chksc_" + brands.Rows[loopj3]["brandcode"] + "\" type=\"checkbox\" class=\"chksc_" + brands.Rows[loopj3]["brandcode"] + "\" name=\"chksc_" + brands.Rows[loopj3]["brandcode"] + "\" value=\"" + detailList[loopj].DocDetailID + "|" + detailList[loopj].MaterialID + "\" " + checkedAttr + "></td>");
                                         }
                                     }
                                 }
@@ -717,7 +717,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page {
                     int loopj = 0;
                     for (loopj = 0; loopj <= brands.Rows.Count - 1; loopj++) {
                         int BrandID = Convert.ToInt32(brands.Rows[loopj]["id"]);
-                        filter = Convert.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("brandid=", brands.Rows[loopj]["id"]), " and materialid="), collMaterialByID[0].MaterialID), " and docdetailid="), rowInEditMode));
+                        filter = "brandid=" + brands.Rows[loopj]["id"] + " and materialid=" + collMaterialByID[0].MaterialID + " and docdetailid=" + rowInEditMode;
                         DataRow[] drsRead = brandLinks.Select(filter);
                         if ((drsRead.GetUpperBound(0) >= 0)) {
                             switch (loopj) {
