@@ -480,7 +480,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
     {
         string formValue = ""; string fieldName = "";
         StringBuilder sb;
-        string sqlExe; string[] rows, vals; int i;
+        string[] rows, vals; int i;
         string[] vals2;
         string errorMessage;
 
@@ -488,19 +488,16 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
         {
             formValue = ""; fieldName = "";
             sb = new StringBuilder();
-            sqlExe = "";
 
             fieldName = "chksc_has";
             formValue = Request.Form[fieldName];
             if (!string.IsNullOrEmpty(formValue))
             {
-                sqlExe = formValue;
-
                 sb.Append("DELETE FROM documenttemplatehidematerial  WHERE templateid=" + Convert.ToString(template_id) + " AND templateshopid=" + Convert.ToString(template_shopid) + ";\r\n");
 
-                if (sqlExe.IndexOf(",") >= 0)
+                if (formValue.IndexOf(",") >= 0)
                 {
-                    rows = sqlExe.Split(',');
+                    rows = formValue.Split(',');
 
                     for (i = 0; i <= rows.Length - 1; i++)
                     {
@@ -519,7 +516,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                 }
                 else
                 {
-                    vals2 = sqlExe.Split('|');
+                    vals2 = formValue.Split('|');
                     sb.Append("INSERT INTO documenttemplatehidematerial(templateid,templateshopid,docdetailid,materialid)");
                     sb.Append("VALUES(" + Convert.ToString(template_id) + "," + Convert.ToString(template_shopid) + "," + SqlInt(vals2[0]) + "," + SqlInt(vals2[1]) + ");\r\n");
                 }
@@ -542,7 +539,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
         DataTable dt;
         int i;
         StringBuilder sb;
-        string sqlExe, tmpSql;
+        string tmpSql;
         string[] rows, vals;
         int j;
         string[] vals2;
@@ -553,7 +550,6 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
         {
             formValue = ""; fieldName = "";
             tmpSql = "";
-            sqlExe = "";
 
             dt = GetBrandInfo();
             if (dt.Rows.Count > 0)
@@ -566,13 +562,12 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                     formValue = Request.Form[fieldName];
                     if (!string.IsNullOrEmpty(formValue))
                     {
-                        sqlExe = formValue;
                         sb.Append("DELETE FROM documenttemplatebrandlink  WHERE templateid=" + Convert.ToString(template_id) + " AND templateshopid=" + Convert.ToString(template_shopid) + " AND "
                             + "brandid=" + dt.Rows[i]["id"] + ";\r\n");
 
-                        if (sqlExe.IndexOf(",") >= 0)
+                        if (formValue.IndexOf(",") >= 0)
                         {
-                            rows = sqlExe.Split(',');
+                            rows = formValue.Split(',');
 
                             for (j = 0; j <= rows.Length - 1; j++)
                             {
@@ -592,7 +587,7 @@ public partial class Inventory_DocumentTemplate_New : System.Web.UI.Page
                         }
                         else
                         {
-                            vals2 = sqlExe.Split('|');
+                            vals2 = formValue.Split('|');
 
                             sb.Append("INSERT INTO documenttemplatebrandlink(templateid,templateshopid,brandid,docdetailid,materialid) VALUES(" + Convert.ToString(template_id) + "," + Convert.ToString(template_shopid) + "," + dt.Rows[i]["id"] + "," + SqlInt(vals2[0]) + "," + SqlInt(vals2[1]) + ");\r\n");
                         }
